@@ -1,9 +1,7 @@
 using System.Windows.Forms;
-using Selneza.FlexGrid;
 using Selneza.Asp.Common.Util;
 using Selneza.Asp.Windows.UI;
 using Selneza.Asp.Windows.Forms;
-using Selneza.BpControls;
 using Selneza.Asp.Common.Service;
 using Selneza.Asp.Common.Util.Service;
 using C1.Win.C1FlexGrid;

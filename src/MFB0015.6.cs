@@ -660,7 +660,7 @@ namespace Selneza.Asp.Pages.Production
 		/// Checks every data row up to and including RowCount and stops at the first one that
 		/// fails.
 		/// </summary>
-		private bool CheckNotNullColumn(FlexGrids.FlexGrid grid, bool isShowMessage, bool isFocus)
+		private bool CheckNotNullColumn(FlexGrids.FlexGrid grid, bool isShowMessage = true, bool isFocus = true)
 		{
 			for (int i = grid.Rows.Fixed; i <= grid.RowCount; i++)
 			{

@@ -27,7 +27,7 @@ namespace Selneza.Asp.Pages.Production
         /// <param name="isShowMessage">체크 실패시 메시지</param>
         /// <param name="isFocus">체크 실패시 포커스</param>
         /// <returns></returns>
-        private bool CheckNotNullColumn(FlexGrid grid, int row, bool isShowMessage, bool isFocus)
+        private bool CheckNotNullColumn(FlexGrid grid, int row, bool isShowMessage = true, bool isFocus = true)
         {
             // Rows that are not checked skip validation and count as valid, so only edited or
             // checked rows can block the caller.
@@ -99,7 +99,7 @@ namespace Selneza.Asp.Pages.Production
         /// <param name="isAnswer">lot 입력여부 확인시 메시지를 보여줄지</param>
         /// <param name="isFocus">로트를 입력 시도할 때 포커스를 이동할지</param>
         /// <returns>lot 번호 확인 결과</returns>
-        private DialogResult OnCheckedLotItem(string DOC_CD, bool isAnswer, bool isFocus)
+        private DialogResult OnCheckedLotItem(string DOC_CD, bool isAnswer = true, bool isFocus = true)
         {
             FlexGrid flexH = this._flexH;
             FlexGrid flexD = this._flexD;

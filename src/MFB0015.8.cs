@@ -14,7 +14,7 @@ using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Windows.Print;
 using Selneza.Asp.Pages.Common;
 using Selneza.Asp.Pages.Common.Prod;
-using Duzon.SELNEZA.ICube.Service.Message;
+using Melralia.SELNEZA.ICube.Service.Message;
 
 namespace Selneza.Asp.Pages.Production
 {
@@ -168,7 +168,7 @@ namespace Selneza.Asp.Pages.Production
         /// <summary>
         /// Bom에 확정하는 메서드
         /// </summary>
-        private void OnBOMConfirmBridedexBolt(string sbom_fg)
+        private void OnBOMConfirmEvneVan(string sbom_fg)
         {
             // Expands the BOM of each selected header row into consumable detail lines.
             if (this._flexH != null && this._flexH.RowCount > 0)
@@ -621,7 +621,7 @@ namespace Selneza.Asp.Pages.Production
 
             // The layout and orientation depend on the customer variant. A variant not listed here
             // adds no report content, but the print dialog is still shown.
-            if (this.customize == eCustomize.All || this.customize == eCustomize.BrinoTia || this.customize == eCustomize.renvotix)
+            if (this.customize == eCustomize.Package || this.customize == eCustomize.BrinoTia || this.customize == eCustomize.renvotix)
             {
                 this.printHelper.AddContentsString(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1056, "일괄생산실적등록"), "MFB0015_0000.rdf");
                 this.printHelper.SetPrintPaperOrientation(PrintOrientation.Landscape);    //용지설정:가로

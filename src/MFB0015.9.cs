@@ -35,7 +35,7 @@ namespace Selneza.Asp.Pages.Production
         {
             if (args.Action == PrintActionEnum.Print)
             {
-                if (customize == eCustomize.Default ||
+                if (customize == eCustomize.Package ||
                     customize == eCustomize.BrinoTia ||
                     customize == eCustomize.renvotix ||
                     customize == eCustomize.teltarex )
@@ -248,7 +248,7 @@ namespace Selneza.Asp.Pages.Production
                 DataTable dt = null;
 
                 // Any other customization leaves dt null, so null is returned.
-                if (customize == eCustomize.Default ||
+                if (customize == eCustomize.Package ||
                     customize == eCustomize.BrinoTia || 
                     customize == eCustomize.renvotix ||
                     customize == eCustomize.teltarex  )

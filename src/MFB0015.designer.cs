@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using Selneza.FlexGrid;
-using Selneza.FlexGrid.TemplateControl;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 

@@ -110,7 +110,7 @@ namespace Selneza.Asp.Pages.Production
             string Custcode = Selneza.Asp.Pages.Common.BPM.BPM_Functions.GetCustCodekNumber();
             if (Custcode.Equals("38345"))
             {
-                this.customize = eCustomize.Flec;
+                this.customize = eCustomize.Belronex;
             }
             else if (Custcode.Equals("0260"))
             {
@@ -237,7 +237,7 @@ namespace Selneza.Asp.Pages.Production
             this.printHelper.OnPrintDialogEventProc += new I_PrintHelper.PrintDialogEventHandler(this.printHelper_OnPrintDialogEventProc);
             this.printHelper.OnPrintEventProc += new I_PrintHelper.PrintEventHandler(this.printHelper_OnPrintEventProc);
 
-            if (this.customize == eCustomize.Flec || (this.customize == eCustomize.mirovo))
+            if (this.customize == eCustomize.Belronex || (this.customize == eCustomize.mirovo))
             {
                 this.btnBATCH_BOM.Enabled = this.btnBATCH_BOM.Visible = false;
 
@@ -467,7 +467,7 @@ namespace Selneza.Asp.Pages.Production
             this.oREWORK_YN.SetDataSourceBind(new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1081, "0. 부"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1082, "1. 여") }, new string[] { "0", "1" });
             this.oDETAIL_YN.SetDataSourceBind(new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1159, "0. 무"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1160, "1. 유") }, new string[] { "0", "1" });
 
-            if (this.customize != eCustomize.Flec && this.customize != eCustomize.mirovo)
+            if (this.customize != eCustomize.Belronex && this.customize != eCustomize.mirovo)
             {
                 // This rebuilds the header grid from the flag actually selected. For example, with
                 // the name "_flexH" and flag "2", the section is "_flexH_2_Type". The two

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Selneza.Asp.Common.Util;
 using Selneza.Asp.Windows.UI;
 using Selneza.Asp.Windows.Forms;
-using Selneza.BpControls;
 using Selneza.Asp.Common;
 using Selneza.Asp.Pages.Common;
 
