@@ -100,7 +100,7 @@ namespace StandIn.Server
                 }
                 data.Tables.Add(table);
             }
-            LoadSeed(Path.Combine(Path.GetDirectoryName(typeof(DataServer).Assembly.Location), "seed.xml"));
+            LoadSeed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
         }
 
         /// <summary>The live server, seeded on first use.</summary>
