@@ -1,6 +1,7 @@
 // Stand-in placeholders for host namespaces that the project's files only import (using lines)
 // and never take a type from: each namespace needs one type so the using line resolves.
 
+namespace NLangCompany { internal static class NamespacePlaceholder { } }
 namespace Melralia.SELNEZA.ICube.Service.Message { internal static class NamespacePlaceholder { } }
 namespace Selneza.Asp.Common { internal static class NamespacePlaceholder { } }
 namespace Selneza.Asp.Common.Constant { internal static class NamespacePlaceholder { } }
