@@ -141,7 +141,8 @@ namespace Selneza.Asp.Pages.Production
                     oParam[i++] = oRow["LOC_CD"].ToString();
                     oParam[i++] = oRow["REWORK_YN"].ToString();
                     oParam[i++] = oRow["PITEM_CD"].ToString();
-                    oParam[i++] = retZero(oRow["CUST_QT"]);
+                    oParam[i++] = customize == eCustomize.lansazo ?
+                        retZero(oRow["KWCABLE_CUST_QT"]) : retZero(oRow["CUST_QT"]);
                     // An empty ITEM_QT is sent as 0. Any other non-numeric text makes
                     // decimal.Parse throw, and the catch reports it.
                     oParam[i++] = (decimal.Parse(oRow["ITEM_QT"].ToString() == "" ? "0" : oRow["ITEM_QT"].ToString()));

@@ -202,6 +202,7 @@ namespace Selneza.Asp.Pages.Production
             grid.SetCodeHelp(CL("PJT_NM"),   "PJT_CD",   CL("PJT_NM"),   CODEHELP_DEF.PJT_MB,       CL("PJT_NM"));
             grid.SetCodeHelp(CL("MGMT_NM"),  "MGMT_CD",  CL("MGMT_NM"),  CODEHELP_DEF.MGMT_UMP,     CL("MGMT_NM"));
             grid.SetCodeHelp(CL("EQUIP_NM"), "EQUIP_CD", CL("EQUIP_NM"), CODEHELP_DEF.MGMT_UMP,     CL("EQUIP_NM"));
+            grid.SetCodeHelp("LOT_NB",       "LOT_NB",   "LOT_NB",       CODEHELP_DEF.MFB0015_SITEM_LOT_H, "LOT_NB");
 
             // 재작업 여부 관련 Combo 설정
             DataTable dtComboList = CtrlCode.GetCodeData2("USR_YN");

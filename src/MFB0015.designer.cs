@@ -114,7 +114,7 @@ namespace Selneza.Asp.Pages.Production
 							}
 							else if (customize == eCustomize.lansazo)
 							{
-								newValue.Add("LENGTH_QT"); column.Add("SELSALIA_LENGTH_QT");
+								newValue.Add("LENGTH_QT"); column.Add("KWCABLE_LENGTH_QT");
 							}
 
 							DataColumnCollection coll = rows[0].Table.Columns;
@@ -255,7 +255,7 @@ namespace Selneza.Asp.Pages.Production
 
 						e.IHelpForm.HelpDlgInfo.Columns["INV_QT"].FormatString = IGlobal.InfoConfig.SFormat.Sys02;
 						
-						string lotWhereClause = " ITEM_CD = '" + _flexH[e.Row, "PITEM_CD"].ToString().Replace("'", "''") + "' AND (LOT_NB IS NOT NULL OR LOT_NB <> '')";
+						string lotWhereClause = " ITEM_CD = '" + _flexH[e.Row, "PITEM_CD"].ToString().Replace("'", "''") + "' AND (LOT_NB IS NOT NULL AND LOT_NB <> '')";
 								lotWhereClause += " AND " + "P_YR = '" + _flexH["DOC_DT"].ToString().Substring(0, 4).Replace("'", "''") + "'";
 								lotWhereClause += " AND " + "DIV_CD = '" + ((L_Text)oDIV_CD).AControlText.Replace("'", "''") + "'";
 								lotWhereClause += " AND " + "WH_CD = '" + _flexH[e.Row, "BASELOC_CD"].ToString().Replace("'", "''") + "'";

@@ -355,8 +355,16 @@ namespace Selneza.Asp.Windows.Base
             return "127.0.0.1";
         }
 
+        /// <summary>The last URL asked to open; unattended runs (tests) record it without starting a browser.</summary>
+        public static string LastUrl;
+
         public static void ExecuteUrl(string url, ProcessWindowStyle windowStyle)
         {
+            LastUrl = url;
+            if (IGlobal.IMFrame.Unattended)
+            {
+                return;
+            }
             try
             {
                 ProcessStartInfo info = new ProcessStartInfo(url);

@@ -1379,6 +1379,15 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             RefreshCells();
         }
 
+        /// <summary>As the user: double-clicks a cell (CellDoubleClick).</summary>
+        public void UserDoubleClick(int row, string col)
+        {
+            if (CellDoubleClick != null)
+            {
+                CellDoubleClick(this, new CellDoubleClickEventArgs(row, Cols[col].Index, col));
+            }
+        }
+
         /// <summary>As the user: clicks the check box of a row (CheckClick, then the box flips).</summary>
         public void UserCheck(int row, string col)
         {

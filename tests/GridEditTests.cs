@@ -1,0 +1,248 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Selneza.Asp.Windows.Base.IGlobal;
+using Selneza.Asp.Windows.OneControls.FlexGrids;
+using StandIn.Lookups;
+using Xunit;
+
+namespace MFB0015.Tests
+{
+    /// <summary>Grid code helps and edit computations (jobs.md §1.8), each in a customization that reaches it.</summary>
+    public class GridEditTests
+    {
+        /// <summary>A lookup answer picking the rows whose column holds the codes, in that order; seen keeps the offered codes.</summary>
+        private static Func<DataTable, DataRow[]> Pick(string col, params string[] codes)
+        {
+            return t => codes.SelectMany(c => t.Rows.Cast<DataRow>().Where(r => r[col].ToString() == c)).ToArray();
+        }
+
+        private static string[] Cells(FlexGrid g, int row, params string[] cols)
+        {
+            return cols.Select(c => g[row, c].ToString()).ToArray();
+        }
+
+        private static decimal Dec(FlexGrid g, int row, string col)
+        {
+            return decimal.Parse(g[row, col].ToString());
+        }
+
+        /// <summary>Runs body with the quantity settings S/02 (digits) and S/10 (rounding), then puts them back.</summary>
+        private static void WithRounding(string digits, string mode, Action body)
+        {
+            string d = InfoConfig.SysCfg["S|02"], m = InfoConfig.SysCfg["S|10"];
+            InfoConfig.SysCfg["S|02"] = digits;
+            InfoConfig.SysCfg["S|10"] = mode;
+            try { body(); }
+            finally { InfoConfig.SysCfg["S|02"] = d; InfoConfig.SysCfg["S|10"] = m; }
+        }
+
+        private static void AddStock(string item, string lot, string wh, string lc, decimal qty)
+        {
+            PageHost.Table("STOCK").Rows.Add(null, "1000", item, lot, "1000", wh, lc, DateTime.Today.ToString("yyyy"), qty);
+        }
+
+        [Fact]
+        public void HeaderItemHelpFillsTypedAndPickedItemsDownward()
+        {
+            using (var host = new PageHost())
+            {
+                host.Search();
+                int r = host.H.RowCount;
+                host.H.UserEdit(r, "PITEM_CD", "FG1003");
+                Assert.Equal(new[] { "FG1003", "분전함 C형", "300x300x150", "EA", "2", "0" }, Cells(host.H, r, "PITEM_CD", "ITEM_NM", "ITEM_DC", "UNIT_DC", "ACCT_FG", "LOT_FG"));
+
+                HelpScript.Pick = t => null;
+                host.H.UserEdit(r, "PITEM_CD", "ZZ9");
+                Assert.Equal("FG1003", host.H[r, "PITEM_CD"]);
+                Assert.Contains("코드가 존재하지 않습니다.", IMFrame.Shown);
+
+                HelpScript.Pick = Pick("ITEM_CD", "FG1001", "SF2002");
+                host.H.UserHelp(r, "PITEM_CD");
+                Assert.Equal(new[] { "FG1001", "제어반 A형", "2", "1", "" }, Cells(host.H, r, "PITEM_CD", "ITEM_NM", "ACCT_FG", "LOT_FG", "LOT_NB"));
+                Assert.Equal(new[] { "SF2002", "도장 도어", "4", "0" }, Cells(host.H, r + 1, "PITEM_CD", "ITEM_NM", "ACCT_FG", "LOT_FG"));
+                Assert.Equal(r + 2, host.H.RowCount);
+                Assert.Equal(CHECK_STATE.None, host.H.GetCheckState(r + 2));
+            }
+        }
+
+        [Fact]
+        public void DetailItemHelpOnTheLastRowTakesPlaceFromAboveAndThePickedItemsAccount()
+        {
+            using (var host = new PageHost())
+            {
+                host.Search();
+                host.H.UserMoveTo(PageHost.RowOf(host.H, "DOC_CD", "PR2026120001"), "PITEM_CD");
+                int r = host.D.RowCount;
+                Assert.Equal("", host.D[r, "CITEM_CD"].ToString());
+
+                HelpScript.Pick = Pick("ITEM_CD", "SF2001", "SM4001");
+                host.D.UserHelp(r, "CITEM_CD");
+
+                Assert.Equal(new[] { "SF2001", "가공 케이스", "EA", "4", "1", "1110", "1111", "가공1라인", "" },
+                    Cells(host.D, r, "CITEM_CD", "ITEM_NM", "UNIT_DC", "ACCT_FG", "LOT_FG", "BASELOC_CD", "LOC_CD", "LOC_NM", "LOT_NB"));
+                Assert.Equal(new[] { "SM4001", "1", "1110" }, Cells(host.D, r + 1, "CITEM_CD", "ACCT_FG", "BASELOC_CD"));
+                Assert.Equal(r + 2, host.D.RowCount);
+            }
+        }
+
+        [Fact]
+        public void HeaderCodeHelpsFillCodeAndNameWithinTheirFilters()
+        {
+            using (var host = new PageHost("0290"))
+            {
+                host.Search();
+                int r = host.H.RowCount;
+                host.H.UserEdit(r, "WR_LC_NM", "1122");
+                Assert.Equal("", host.H[r, "WR_LC_CD"]);
+                Assert.Contains("실적공정을 먼저 입력해 주십시오.", IMFrame.Shown);
+
+                HelpScript.Pick = t => null;
+                host.H.UserEdit(r, "WR_WH_NM", "1010");   // a warehouse: not a process
+                Assert.Equal("", host.H[r, "WR_WH_CD"]);
+
+                host.H.UserEdit(r, "WR_WH_NM", "1120");
+                host.H.UserEdit(r, "WR_LC_NM", "1122");
+                host.H.UserEdit(r, "PJT_NM", "PJ003");
+                host.H.UserEdit(r, "MGMT_NM", "LP02");
+                host.H.UserEdit(r, "PLN_NM", "PL2612-03");
+                HelpScript.Pick = Pick("CODE", "EQ02");
+                host.H.UserHelp(r, "EQUIP_NM");
+
+                Assert.Equal(new[] { "1120", "조립공정", "1122", "조립2라인", "PJ003", "시제품 제작", "LP02", "시험생산", "PL2612-03", "12월 2주 조립계획", "EQ02", "절곡기 2호" },
+                    Cells(host.H, r, "WR_WH_CD", "WR_WH_NM", "WR_LC_CD", "WR_LC_NM", "PJT_CD", "PJT_NM", "MGMT_CD", "MGMT_NM", "PLN_CD", "PLN_NM", "EQUIP_CD", "EQUIP_NM"));
+
+                HelpScript.Pick = t => null;
+                host.H.UserEdit(r, "EQUIP_NM", "LP01");    // a management code is no equipment
+                Assert.Equal("EQ02", host.H[r, "EQUIP_CD"]);
+            }
+        }
+
+        [Fact]
+        public void DetailWarehouseAndLocationHelpsFillTheRowAndClearWhatDependsOnThem()
+        {
+            using (var host = new PageHost())
+            {
+                host.Search();
+                host.H.UserMoveTo(PageHost.RowOf(host.H, "DOC_CD", "PR2026120001"), "PITEM_CD");
+                host.D.UserEdit(1, "BASELOC_NM", "1010");
+                Assert.Equal(new[] { "1010", "자재창고", "0", "", "", "" }, Cells(host.D, 1, "BASELOC_CD", "BASELOC_NM", "BASELOC_FG", "LOC_CD", "LOC_NM", "LOT_NB"));
+
+                HelpScript.Pick = t => null;
+                host.D.UserEdit(1, "LOC_NM", "1111");     // another warehouse's location
+                Assert.Equal("", host.D[1, "LOC_CD"]);
+                host.D.UserEdit(1, "LOC_NM", "1012");
+                Assert.Equal(new[] { "1012", "자재B구역" }, Cells(host.D, 1, "LOC_CD", "LOC_NM"));
+            }
+        }
+
+        [Fact]
+        public void HeaderLotHelpOffersNonBlankLotsAndTheLotQuantity()
+        {
+            using (var host = new PageHost())
+            {
+                AddStock("FG1001", "", "1110", "1111", 99);
+                host.Search();
+                int r = PageHost.RowOf(host.H, "DOC_CD", "PR2026120004");
+                host.H.UserEdit(r, "LOT_NB", "");
+                host.H.UserEdit(r, "ITEM_QT", 20);
+                string[] offered = null;
+                HelpScript.Pick = t => { offered = t.Rows.Cast<DataRow>().Select(x => x["CODE"].ToString()).ToArray(); return Pick("CODE", "F2612-003")(t); };
+
+                IMFrame.Answers.Enqueue(DialogResult.No);
+                host.H.UserEdit(r, "LOT_NB", "F2612-003");
+                Assert.Equal(new object[] { "", 20m }, new object[] { host.H[r, "LOT_NB"], Dec(host.H, r, "ITEM_QT") });
+
+                IMFrame.Answers.Enqueue(DialogResult.Yes);
+                host.H.UserHelp(r, "LOT_NB");
+                Assert.Equal(new[] { "F2612-003" }, offered);
+                Assert.Equal("F2612-003", host.H[r, "LOT_NB"]);
+                Assert.Equal(15m, Dec(host.H, r, "ITEM_QT"));
+            }
+        }
+
+        [Fact]
+        public void DetailLotSmallerThanTheUseCutsOrSplitsTheLine()
+        {
+            using (var host = new PageHost())
+            {
+                AddStock("RM3001", "", "1110", "1111", 999);
+                host.Search();
+                host.H.UserMoveTo(PageHost.RowOf(host.H, "DOC_CD", "PR2026120001"), "PITEM_CD");
+                string[] offered = null;
+                HelpScript.Pick = t => { offered = t.Rows.Cast<DataRow>().Select(x => x["CODE"].ToString()).ToArray(); return Pick("CODE", "L2612-003")(t); };
+
+                host.D.UserEdit(1, "USE_QT", 250);
+                IMFrame.Answers.Enqueue(DialogResult.No);
+                host.D.UserHelp(1, "LOT_NB");
+                Assert.Equal(new[] { "L2612-003" }, offered);
+                Assert.Equal(200m, Dec(host.D, 1, "USE_QT"));
+                Assert.Equal(3, host.D.RowCount);
+
+                host.D.UserEdit(1, "USE_QT", 260);
+                IMFrame.Answers.Enqueue(DialogResult.Yes);
+                host.D.UserHelp(1, "LOT_NB");
+                Assert.Equal(new[] { "L2612-003", "200" }, new[] { host.D[1, "LOT_NB"].ToString(), Dec(host.D, 1, "USE_QT").ToString("0") });
+                Assert.Equal(new[] { "RM3001", "1110", "1111", "" }, Cells(host.D, 3, "CITEM_CD", "BASELOC_CD", "LOC_CD", "LOT_NB"));
+                Assert.Equal(60m, Dec(host.D, 3, "USE_QT"));
+            }
+        }
+
+        [Fact]
+        public void TeltarexHeaderComputesInstructedQuantityRateAndAmount()
+        {
+            WithRounding("1", "0", () =>
+            {
+                using (var host = new PageHost("S2843", "2000"))
+                {
+                    host.Search("7110", "7111");
+                    int r = host.H.RowCount;
+                    HelpScript.Pick = Pick("ITEM_CD", "FG1001");
+                    host.H.UserHelp(r, "PITEM_CD");
+                    Assert.Equal(new[] { 40m, 1500m }, new[] { Dec(host.H, r, "PACK_PO_QT"), Dec(host.H, r, "WE_UM") });
+
+                    host.H.UserEdit(r, "ITEM_QT", 100);
+                    host.H.UserEdit(r, "WE_BATCH_QT", 3);
+                    Assert.Equal(new[] { 120m, 83.3m, 150000m }, new[] { Dec(host.H, r, "WE_QT"), Dec(host.H, r, "WE_RT"), Dec(host.H, r, "WE_AM") });
+
+                    host.H.UserEdit(r, "WE_UM", 1200);
+                    Assert.Equal(120000m, Dec(host.H, r, "WE_AM"));
+                }
+            });
+        }
+
+        [Fact]
+        public void TeltarexDetailAmountIsUseTimesItsUnitPrice()
+        {
+            using (var host = new PageHost("S2843", "2000"))
+            {
+                host.Search("7110", "7111");
+                int r = host.H.RowCount;
+                host.H.UserEdit(r, "PITEM_CD", "FG1002");
+                host.D.RequestAddRow();
+                Assert.NotEqual("", host.H[r, "DOC_CD"]);
+                host.D.UserEdit(host.D.RowCount, "CITEM_CD", "RM3002");
+                int d = host.D.RowCount;
+                Assert.Equal(80m, Dec(host.D, d, "WE_D_UM"));
+                host.D.UserEdit(d, "USE_QT", 12);
+                Assert.Equal(960m, Dec(host.D, d, "WE_D_AM"));
+            }
+        }
+
+        [Fact]
+        public void EmptyResultDateBecomesTodayWhenTheRowIsLeft()
+        {
+            using (var host = new PageHost())
+            {
+                host.Search();
+                int r = host.H.RowCount;
+                host.H.UserEdit(r, "PITEM_CD", "FG1002");
+                Assert.Equal("", host.H[r, "DOC_DT"]);
+                host.H.UserMoveTo(1, "PITEM_CD");
+                Assert.Equal(IMFrame.Dt_TodayShortString, host.H[r, "DOC_DT"]);
+                Assert.Single(PageHost.Table("LPRODUCTION").Select("PITEM_CD = 'FG1002' AND DOC_DT = '" + IMFrame.Dt_TodayShortString + "'"));
+            }
+        }
+    }
+}
