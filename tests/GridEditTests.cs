@@ -244,5 +244,154 @@ namespace MFB0015.Tests
                 Assert.Single(PageHost.Table("LPRODUCTION").Select("PITEM_CD = 'FG1002' AND DOC_DT = '" + IMFrame.Dt_TodayShortString + "'"));
             }
         }
+
+        [Fact]
+        public void EvsaRaAmountsAndTheHeadersWeightedPriceFollowEditsAndDeletes()
+        {
+            using (var host = new PageHost("N5561"))
+            {
+                host.Search();
+                int h = PageHost.RowOf(host.H, "DOC_CD", "PR2026120001");
+                host.H.UserMoveTo(h, "PITEM_CD");
+                host.D.UserEdit(1, "EVSARA_UM", 100);             // 60 x 100
+                host.D.UserEdit(3, "CITEM_CD", "RM3002");         // last bought at 80
+                Assert.Equal(80m, Dec(host.D, 3, "EVSARA_UM"));
+                host.D.UserEdit(3, "USE_QT", 22);
+                Assert.Equal(new[] { 6000m, 1760m }, new[] { Dec(host.D, 1, "EVSARA_AM"), Dec(host.D, 3, "EVSARA_AM") });
+                Assert.Equal(77.6m, Dec(host.H, h, "EVSARA_UM"));  // 7760 / (60 + 18 + 22)
+
+                host.H.UserMoveTo(h, "PITEM_CD");
+                host.D.UserMoveTo(1, "CITEM_CD");
+                host.D.Focus();
+                host.D.UserCheck(1, "S");
+                IMFrame.Answers.Enqueue(DialogResult.Yes);
+                host.Page.RunToolBar("Delete");
+                Assert.Equal(1760m / 40m, Dec(host.H, h, "EVSARA_UM"));  // 1760 / (18 + 22)
+            }
+        }
+
+        [Fact]
+        public void BrinoTiaConvertsBetweenCountAndWeightWithTheQuantityRounding()
+        {
+            WithRounding("1", "1", () =>
+            {
+                using (var host = new PageHost("N4457"))
+                {
+                    host.Search();
+                    int r = host.H.RowCount;
+                    host.H.UserEdit(r, "PITEM_CD", "FG1002");
+                    Assert.Equal(new[] { "1.2", "KG" }, new[] { Dec(host.H, r, "WEIGHT_QT").ToString("0.#"), host.H[r, "WEIGHT_UM"].ToString() });
+                    host.H.UserEdit(r, "ITEM_QT", 10);
+                    Assert.Equal(8.4m, Dec(host.H, r, "CUST_QT"));   // 10 / 1.2 = 8.33 up
+                    host.H.UserEdit(r, "CUST_QT", 3.33m);
+                    Assert.Equal(4m, Dec(host.H, r, "ITEM_QT"));     // 3.996 up
+                }
+            });
+        }
+
+        [Fact]
+        public void LansazoQuantityIsLengthTimesCountAndItsUpdateKeepsTheCount()
+        {
+            using (var host = new PageHost("S6039"))
+            {
+                host.Search();
+                int r = host.H.RowCount;
+                HelpScript.Pick = Pick("ITEM_CD", "FG1002");
+                host.H.UserHelp(r, "PITEM_CD");
+                Assert.Equal(0.8m, Dec(host.H, r, "KWCABLE_LENGTH_QT"));
+                host.H.UserEdit(r, "KWCABLE_CUST_QT", 4);
+                Assert.Equal(3.2m, Dec(host.H, r, "ITEM_QT"));
+
+                host.H.UserMoveTo(1, "PITEM_CD");
+                string doc = host.H[r, "DOC_CD"].ToString();
+                host.H.UserEdit(r, "KWCABLE_CUST_QT", 5);
+                host.H.UserMoveTo(1, "PITEM_CD");
+                DataRow saved = PageHost.Table("LPRODUCTION").Select("DOC_CD = '" + doc + "'").Single();
+                Assert.Equal(new[] { 5m, 4m }, new[] { (decimal)saved["CUST_QT"], (decimal)saved["ITEM_QT"] });
+            }
+        }
+
+        [Fact]
+        public void LorvomexMaterialUrlIsFilledDrawnAsALinkAndOpenedOnDoubleClick()
+        {
+            using (var host = new PageHost("N6392"))
+            {
+                host.Search();
+                host.H.UserMoveTo(PageHost.RowOf(host.H, "DOC_CD", "PR2026120001"), "PITEM_CD");
+                host.D.UserEdit(3, "CITEM_CD", "RM3001");
+                Assert.Equal("http://docs.example.com/items/RM3001.pdf", host.D[3, "URL"]);
+
+                host.Frame.Width = 2400;
+                Application.DoEvents();
+                var view = host.D.Controls.OfType<DataGridView>().Single();
+                using (var bmp = new System.Drawing.Bitmap(view.Width, view.Height))
+                {
+                    view.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height));
+                    bool blue = false;
+                    for (int x = 0; x < bmp.Width && !blue; x++)
+                        for (int y = 0; y < bmp.Height && !blue; y++)
+                        {
+                            var c = bmp.GetPixel(x, y);
+                            blue = c.B > 200 && c.R < 80 && c.G < 80;
+                        }
+                    Assert.True(blue);
+                }
+
+                Selneza.Asp.Windows.Base.Functions.LastUrl = null;
+                host.D.UserDoubleClick(3, "URL");
+                Assert.Equal("http://docs.example.com/items/RM3001.pdf", Selneza.Asp.Windows.Base.Functions.LastUrl);
+            }
+        }
+
+        [Fact]
+        public void LotNumberIsEditableOnlyForLotItemsAndMustComeBeforeMovingPastIt()
+        {
+            using (var host = new PageHost())
+            {
+                host.Search();
+                int r = host.H.RowCount;
+                host.H.UserEdit(r, "DOC_DT", "20261214");
+                host.H.UserEdit(r, "PITEM_CD", "FG1002");
+                host.H.UserEdit(r, "LOT_NB", "X1");
+                Assert.Equal("", host.H[r, "LOT_NB"]);
+                Assert.Contains("해당 품목은 LOT 품목이 아닙니다.", IMFrame.Shown);
+                host.H.UserMoveTo(r, "PJT_NM");
+                Assert.Equal("PJT_NM", host.H.Cols[host.H.Col].Name);
+
+                host.H.UserEdit(r, "PITEM_CD", "FG1001");
+                host.H.UserMoveTo(r, "PJT_NM");
+                Assert.Equal("PITEM_CD", host.H.Cols[host.H.Col].Name);   // no lot yet: stays left of LOT_NB
+                host.H.UserEdit(r, "LOT_NB", "F2612-003");
+                host.H.UserMoveTo(r, "PJT_NM");
+                Assert.Equal(new[] { "F2612-003", "PJT_NM" }, new[] { host.H[r, "LOT_NB"].ToString(), host.H.Cols[host.H.Col].Name });
+
+                host.H.UserMoveTo(PageHost.RowOf(host.H, "DOC_CD", "PR2026120001"), "PITEM_CD");
+                host.D.UserEdit(2, "LOT_NB", "L2612-003");   // RM3003 keeps no lots
+                Assert.Equal("", host.D[2, "LOT_NB"]);
+            }
+        }
+
+        [Fact]
+        public void ObbelixRowsEnteredByAssemblyAreLockedButForTheirCheckBox()
+        {
+            using (var host = new PageHost("S5506"))
+            {
+                foreach (string table in new[] { "LPRODUCTION", "LPRODUCTION_D" })
+                    foreach (DataRow row in PageHost.Table(table).Select("DOC_CD = 'PR2026120001'"))
+                        row["CTRL_YN_S5506"] = "1";
+                host.Search();
+                int h = PageHost.RowOf(host.H, "DOC_CD", "PR2026120001");
+                host.H.UserEdit(h, "REMARK_DC", "수정");
+                host.H.UserCheck(h, "S");
+                host.D.UserEdit(1, "USE_QT", 5);
+                host.D.UserCheck(1, "S");
+                Assert.Equal(new object[] { "1차 가공", true, 60m, true },
+                    new object[] { host.H[h, "REMARK_DC"], host.H.GetCellCheck(h, "S"), Dec(host.D, 1, "USE_QT"), host.D.GetCellCheck(1, "S") });
+
+                int other = PageHost.RowOf(host.H, "DOC_CD", "PR2026120003");
+                host.H.UserEdit(other, "REMARK_DC", "수정");
+                Assert.Equal("수정", host.H[other, "REMARK_DC"]);
+            }
+        }
     }
 }
