@@ -203,7 +203,6 @@ namespace Selneza.Asp.Pages.Production
                 param.Add("CUSTOMIZE", this.customize.ToString());
                 param.Add("BOM_REMARK_DC_COPY", "0");
 
-                RoutingHelpDlg sec = new RoutingHelpDlg(param);
                 this.dtBatchDetail = null;
                 List<string> detailExistList = new List<string>();
                 List<string> detailExistRoutingList = new List<string>();
@@ -217,7 +216,7 @@ namespace Selneza.Asp.Pages.Production
 
                     int detailRowCount = 0;
                     //제일 중요한 디테일 정보를 가져온다.
-                    DataTable detailDataTable = GetBatchSelect(i, sec.oBASELOC_CD.AControlText, sec.oLOC_CD.AControlText, sbom_fg, ref detailRowCount, param["BOM_REMARK_DC_COPY"].ToString());
+                    DataTable detailDataTable = GetBatchSelect(i, param["BASELOC_CD"], param["LOC_CD"], sbom_fg, ref detailRowCount, param["BOM_REMARK_DC_COPY"].ToString());
 
                     // A header row with no BOM result is collected in noBomList and skipped. It
                     // does not stop the other rows.
@@ -287,8 +286,7 @@ namespace Selneza.Asp.Pages.Production
                                 this._flexD[NewRowIndex + j, "BASELOC_FG"] = detailDataTable.Rows[j]["BASELOC_FG"];
                                 this._flexD[NewRowIndex + j, this.CL("LOC_NM")] = detailDataTable.Rows[j][this.CL("LOC_NM")];
                                 this._flexD[NewRowIndex + j, this.CL("ITEM_NM")] = detailDataTable.Rows[j][this.CL("ITEM_NM")];
-                                // ITEM_DC is filled from the ITEM_NM column of the result.
-                                this._flexD[NewRowIndex + j, this.CL("ITEM_DC")] = detailDataTable.Rows[j][this.CL("ITEM_NM")];
+                                this._flexD[NewRowIndex + j, this.CL("ITEM_DC")] = detailDataTable.Rows[j][this.CL("ITEM_DC")];
                                 this._flexD[NewRowIndex + j, "UNIT_DC"] = detailDataTable.Rows[j]["UNIT_DC"];
                                 this._flexD[NewRowIndex + j, "LOT_FG"] = detailDataTable.Rows[j]["LOT_FG"];
 
@@ -318,6 +316,8 @@ namespace Selneza.Asp.Pages.Production
                     }
                 }
 
+                // Lines buffered for the current result are shown from the buffer, as OnBOMConfirm does.
+                if (this._flexH.GetCheckState() == CHECK_STATE.Checking) SelectList_D(this._flexH.Row);
                 this._flexD.Focus();
                 this._flexD.Select(1, "CUST_NB");
 

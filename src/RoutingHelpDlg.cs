@@ -54,7 +54,7 @@ namespace Selneza.Asp.Pages.Production {
         {
             // These customizations always work against warehouses, so the type is fixed at "0" and
             // the labels change to match.
-            if (option["CUSTOMIZE"] == MFB0015.eCustomize.Belronex.ToString() || option["CUSTOMIZE"] == MFB0015.eCustomize.Eltelio.ToString())
+            if (option["CUSTOMIZE"] == MFB0015.eCustomize.Belronex.ToString() || option["CUSTOMIZE"] == MFB0015.eCustomize.mirovo.ToString() || option["CUSTOMIZE"] == MFB0015.eCustomize.Eltelio.ToString())
             {
                 this.oBASELOC_FG.SelectedValue = "0";
                 this.oBASELOC_FG.Enabled = false;
