@@ -418,8 +418,8 @@ namespace Selneza.Asp.Pages.Production
                     bWorked = true;
 
                     // After isSaveICM passes, a header grid with rows moves focus to the first
-                    // control instead of closing.
-                    if (_flexH != null && _flexH.RowCount > 0)
+                    // control instead of closing while a grid has focus, as below.
+                    if (_flexH != null && _flexH.RowCount > 0 && base.FocusedGrid != null)
                     {
                         this.oneGrid1.SetFocusEnabledFirstControl();
                         return false;

@@ -340,11 +340,8 @@ namespace Selneza.Asp.Pages.Production
             string text = null;
             
             // The cost-method value is read once, when the page is constructed. Zero hides the ICM
-            // button.
-            if (this.controlledCTR_CD_84 == 0)
-            {
-                this.btnICM.Visible = false;
-            }
+            // button, any other value shows it.
+            this.btnICM.Visible = (this.controlledCTR_CD_84 != 0);
 
             ((Selneza.Asp.Windows.BpControls.L_Date)this.oDOC_DT).AControl.Text = IGlobal.IMFrame.Dt_MonthFirstDayShortString;
             this.oDOC_DT.BControl.Text = IGlobal.IMFrame.Dt_TodayShortString;
