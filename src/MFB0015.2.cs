@@ -266,7 +266,7 @@ namespace Selneza.Asp.Pages.Production
                         {
                             string CheckTyp = grid[i, "typ"].ToString();
 
-                            if (CheckTyp == "2" || CheckTyp == "3")
+                            if (grid.GetCellCheck(i, "S") && (CheckTyp == "2" || CheckTyp == "3"))
                             {
                                 IsContinue = true;
                                 break;

@@ -360,7 +360,7 @@ namespace Selneza.Asp.Pages.Production
                 // which it always does here.
                 if (this.Parent != null && this.SaveMsgAction())
                 {
-                    base.StartInitData();
+                    StartInitData();
                 }
             }
             return base.ExecuteCall(args);

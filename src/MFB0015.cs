@@ -226,6 +226,30 @@ namespace Selneza.Asp.Pages.Production
                                     LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1139, "부")
                                 });
             }
+            if (this.customize == eCustomize.FenbeNex)
+            {
+                // Status codes 0 to 3 map to day normal, day overtime, night normal and night
+                // overtime.
+                this._flexH.SetDataMap("STATUS_FG",
+                    new string[] { "0", "1", "2", "3" },
+                    new string[] { 
+                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1166, "주간정상"), 
+                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1167, "주간잔업"), 
+                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1168, "야간정상"), 
+                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1169, "야간잔업") }
+                    );
+            }
+            if (this.customize == eCustomize.renvotix)
+            {
+                // Time codes 0 and 1 map to day and night.
+                this._flexH.SetDataMap("TIME_FG",
+                    new string[] { "0", "1" },
+                    new string[] { 
+                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1220, "주간"), 
+                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1221, "야간")
+                    } 
+                );
+            }
 
             // All removals come after every positional SetColStyle call. Removing a column earlier
             // would shift the i++ indexes above.

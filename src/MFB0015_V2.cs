@@ -463,6 +463,10 @@ namespace Selneza.Asp.Pages.Production
             this.oBASELOC_FG.SetDataSourceBind(s, c);
             // An empty INI entry gives "1" (process).
             this.oBASELOC_FG.SelectedValue = (this.IniReader.ReadString("MFB0015", "BASELOC_FG").Equals("")) ? "1" : this.IniReader.ReadString("MFB0015", "BASELOC_FG");
+            // Binding already selects the first entry, and selecting it again raises no change, so
+            // its labels are applied here.
+            if (this.oBASELOC_FG.SelectedIndex == 0)
+                this.oBASELOC_FG_SelectionChanged(this.oBASELOC_FG, new SelectionChangedEventArgs(0, this.oBASELOC_FG.SelectedValue));
 
             this.oREWORK_YN.SetDataSourceBind(new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1081, "0. 부"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1082, "1. 여") }, new string[] { "0", "1" });
             this.oDETAIL_YN.SetDataSourceBind(new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1159, "0. 무"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1160, "1. 유") }, new string[] { "0", "1" });
@@ -474,31 +478,6 @@ namespace Selneza.Asp.Pages.Production
                 // customizations that detached the combo keep their fixed type 0 layout.
                 string ini_section = string.Format("{0}_{1}_Type", this._flexH.Name, this.oBASELOC_FG.SelectedValue);
                 InitGridH(_flexH, ini_section);
-            }
-
-            if (this.customize == eCustomize.FenbeNex)
-            {
-                // Status codes 0 to 3 map to day normal, day overtime, night normal and night
-                // overtime.
-                this._flexH.SetDataMap("STATUS_FG",
-                    new string[] { "0", "1", "2", "3" },
-                    new string[] { 
-                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1166, "주간정상"), 
-                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1167, "주간잔업"), 
-                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1168, "야간정상"), 
-                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1169, "야간잔업") }
-                    );
-            }
-            if (this.customize == eCustomize.renvotix)
-            {
-                // Time codes 0 and 1 map to day and night.
-                this._flexH.SetDataMap("TIME_FG",
-                    new string[] { "0", "1" },
-                    new string[] { 
-                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1220, "주간"), 
-                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1221, "야간")
-                    } 
-                );
             }
         }
         #endregion

@@ -27,7 +27,8 @@ namespace MFB0015.Tests
         public readonly MainFrame Frame;
         public readonly Selneza.Asp.Pages.Production.MFB0015 Page;
 
-        public PageHost(string custCode = "", string company = "1000", int costMethod = 0, string grant = "", string iniDir = null)
+        public PageHost(string custCode = "", string company = "1000", int costMethod = 0, string grant = "", string iniDir = null,
+            string user = null, Selneza.Asp.Windows.Base.PageCallArgs call = null)
         {
             DataServer.Reset();
             IMFrame.Answers.Clear();
@@ -37,12 +38,13 @@ namespace MFB0015.Tests
             PageDialog.Script = null;
             InfoCompany.CustCode = custCode;
             InfoCompany.CompanyCode = company;
-            InfoUser.UserCode = company == "1100" ? "E011" : company == "2000" ? "E021" : "E001";
+            InfoUser.UserCode = user ?? (company == "1100" ? "E011" : company == "2000" ? "E021" : "E001");
             IcmHelp.IndividualCostMethod = costMethod;
             CurrentPage.Grant = grant;
             InfoSys.ExecuteDir = iniDir ?? NewFolder();
 
             Page = new Selneza.Asp.Pages.Production.MFB0015();
+            if (call != null) Page.ExecuteCall(call); // another page opens this one at a document
             Frame = new MainFrame(Page);
             Frame.Show();
             Application.DoEvents();

@@ -758,6 +758,7 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
                 ColumnList.Add(new GridColumn { Owner = this, Width = i == 0 ? 24 : 100 });
             }
             _captions = new string[0];
+            _maps.Clear(); // data maps belong to the columns of a layout
             _ended = false;
         }
 
