@@ -231,7 +231,7 @@ namespace Selneza.Asp.Pages.Production
                     ,
                 });
             //합계설정
-            _flexH.SetFooter(0, "SO_QT_DSP", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
+            _flexH.SetFooter(0, "ITEM_QT", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
 
             // 콤보박스
             DataTable dtAcctFg = CtrlCode.GetCodeData2("ACCT_FG_01245678", null, CtrlDataType.GroupCodeHelp);
