@@ -285,7 +285,7 @@ namespace Selneza.Asp.Pages.Production
 					dt.Columns.Add("TIME_FG", typeof(string));
 					// The column names must match the ones the grid columns and the save loop
 					// read: CO_CD, TIME_FG and WORKING_TIME.
-					dt.Columns.Add("WORKING_TIME", typeof(decimal));
+					dt.Columns.Add("WORKING_TIME", typeof(string));
 
 					dt.EndInit();
 
