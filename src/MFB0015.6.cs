@@ -75,15 +75,15 @@ namespace Selneza.Asp.Pages.Production
 							List<object> vals = new List<object>(params_str);
 							string[] params_col = new string[] { "CITEM_CD", CL("ITEM_NM"), CL("ITEM_DC"), "UNIT_DC", "LOT_FG", "LOT_NB", "ACCT_FG" };
 							List<string> cols = new List<string>(params_col);
-							string[] emptyCols = isLastRow ? new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB", "ACCT_FG" } : new string[] { "LOT_NB" };
+							string[] emptyCols = isLastRow ? new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB" } : new string[] { "LOT_NB" };
 
 							// On the last row, warehouse and location come from the row above
 							// rather than from the item. The first data row has no row above, so
 							// nothing is carried over.
 							if (isLastRow && _flexD.Row > _flexD.Rows.Fixed)
 							{
-								vals.AddRange(new object[] { _flexD[_flexD.Row - 1, "BASELOC_FG"].ToString(), _flexD[_flexD.Row - 1, "BASELOC_CD"].ToString(), _flexD[_flexD.Row - 1, CL("BASELOC_NM")].ToString(), _flexD[_flexD.Row - 1, "LOC_CD"].ToString(), _flexD[_flexD.Row - 1, CL("LOC_NM")].ToString(), string.Empty, _flexD[_flexD.Row - 1, CL("ACCT_FG")].ToString() });
-								cols.AddRange(new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB", "ACCT_FG" });
+								vals.AddRange(new object[] { _flexD[_flexD.Row - 1, "BASELOC_FG"].ToString(), _flexD[_flexD.Row - 1, "BASELOC_CD"].ToString(), _flexD[_flexD.Row - 1, CL("BASELOC_NM")].ToString(), _flexD[_flexD.Row - 1, "LOC_CD"].ToString(), _flexD[_flexD.Row - 1, CL("LOC_NM")].ToString(), string.Empty });
+								cols.AddRange(new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB" });
 							}
 							if (customize == eCustomize.teltarex)
 							{
@@ -196,7 +196,7 @@ namespace Selneza.Asp.Pages.Production
 						DataTable liResult = null;
 
 						liResult = biz.OpenDialog(oBASELOC_CD.AControl.Text.ToString(), oLOC_CD.AControl.Text.ToString(),
-							oDOC_DT.AControl.Text.ToString(), oDOC_DT.BControl.Text.ToString(), ITEM_CD);
+							oDOC_DT.AControlText, oDOC_DT.BControlText, ITEM_CD);
 
 						// Null means the pick dialog was closed without a choice.
 						if (liResult == null)

@@ -230,7 +230,7 @@ namespace Selneza.Asp.Pages.Production
 
             // When a from-date is passed it must be yyyyMMdd with at least 8 characters, or
             // Substring throws; the search start is then set six months earlier, e.g. "20240815"
-            // shows as 2024-02-15 in the current culture's short date format.
+            // shows as 2024/02/15.
             if(retNull(sWIP_DT_FROM) != null)
             {
                 decimal iY = retZero(m_sWIP_DT_FROM.Substring(0,4));
@@ -242,7 +242,7 @@ namespace Selneza.Asp.Pages.Production
                 // throw, both before the dialog is shown.
                 DateTime dt = new DateTime((int)iY, (int)iM, (int)iD);
 
-                oWIP_DT.AControl.Text = dt.AddMonths(-6).ToShortDateString();
+                oWIP_DT.AControl.Text = dt.AddMonths(-6).ToString("yyyyMMdd");
             }
             if(retNull(sWIP_DT_TO) != null)
             {
