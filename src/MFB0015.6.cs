@@ -196,7 +196,7 @@ namespace Selneza.Asp.Pages.Production
 						DataTable liResult = null;
 
 						liResult = biz.OpenDialog(oBASELOC_CD.AControl.Text.ToString(), oLOC_CD.AControl.Text.ToString(),
-							oDOC_DT.AControl.Text.ToString(), oDOC_DT.BControl.Text.ToString(), ITEM_CD);
+							oDOC_DT.AControlText, oDOC_DT.BControlText, ITEM_CD);
 
 						// Null means the pick dialog was closed without a choice.
 						if (liResult == null)
