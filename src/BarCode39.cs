@@ -6,24 +6,26 @@ using System.Drawing.Drawing2D;
 
 namespace Selneza.Asp.Pages.Production
 {
-    public class BarCode39
+    public class BarCode39 : IDisposable
     {
         private Font fntCode39;
+        // GDI+ reads the font from this memory for as long as the font is used.
+        private IntPtr pFont;
+        private PrivateFontCollection pfc;
 
         public BarCode39(Byte[] fontBytes) // <--Get Code 39 Font in Byte array
         {
             MemoryStream mStream = new MemoryStream(fontBytes);
             int dataLenth = (int)mStream.Length;
-            IntPtr pFont = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(dataLenth);
+            pFont = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(dataLenth);
             Byte[] fontData = new Byte[mStream.Length];
             mStream.Read(fontData, 0, (int)mStream.Length);
             System.Runtime.InteropServices.Marshal.Copy(fontData, 0, pFont, dataLenth);
 
-            PrivateFontCollection pfc = new PrivateFontCollection();
+            pfc = new PrivateFontCollection();
             pfc.AddMemoryFont(pFont, dataLenth);
 
             mStream.Close();
-            System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pFont);
 
             if (pfc.Families.Length > 0)
             {
@@ -63,9 +65,17 @@ namespace Selneza.Asp.Pages.Production
             System.Drawing.Image img = this.GetBarCodeImage(txt);
             MemoryStream ms = new MemoryStream();
             img.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
-            Byte[] imgData = ms.GetBuffer();
+            Byte[] imgData = ms.ToArray();
             ms.Close();
             return imgData;
+        }
+
+        public void Dispose()
+        {
+            if (fntCode39 != null) fntCode39.Dispose();
+            if (pfc != null) pfc.Dispose();
+            if (pFont != IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pFont);
+            fntCode39 = null; pfc = null; pFont = IntPtr.Zero;
         }
     }
 }

@@ -155,6 +155,7 @@ namespace Selneza.Asp.Pages.Production
 
                                 // The Code 39 barcode encodes only DOC_CD, not the composite key.
                                 byte[] barcode = bc39.GetBarCodeByte(srcData.Rows[i]["DOC_CD"].ToString());
+                                bc39.Dispose();
                                 byte[] barcode2 = barcodePDF4171.GetBarCodeBytePdf417();
 
                                 srcData.Rows[i]["BAR_CODE"] = barcode;
