@@ -27,8 +27,7 @@ namespace Selneza.Asp.Pages.Production
         private void InitGridD(FlexGrid grid)
         {
             // Header text must follow the same order as the SetColStyle calls below. Only the
-            // EvneVan list includes the extra column after the unit, and only the other list
-            // includes the item price, amount and URL headers.
+            // EvneVan list includes the extra column after the unit.
             string[] cols = null;
 
             if (customize == eCustomize.EvneVan)
@@ -40,11 +39,14 @@ namespace Selneza.Asp.Pages.Production
                                                  LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1034, "사용수량"),
                                                  LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1174, "사용단가"),
                                                  LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1175, "사용금액"),
+                                                 LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1234, "품목단가"),
+                                                 LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1235, "금액"),
                                                  LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1035, "사용공정"),
                                                  LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1036, "사용작업장"),
                                                  "LOT NO",
                                                  LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1141, "유효기한"),
-                                                 LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1031, "비고") };
+                                                 LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1031, "비고"),
+                                                 "URL" };
             else
                 cols = new string[] { "S", "NO", LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1032, "사용품번"),
                                                  LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1033, "사용품명"),
@@ -135,7 +137,8 @@ namespace Selneza.Asp.Pages.Production
 
             grid.SetFooter(0, 1, 6, "S", MergeSort.CalcuEnums.None, HorizontalAlignment.Right);                                  
             grid.SetFooter(0, "USE_QT", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
-            grid.SetFooter(0, "EVSARA_AM", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
+            if (customize == eCustomize.EvsaRa)
+                grid.SetFooter(0, "EVSARA_AM", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
 
             if (customize == eCustomize.teltarex)
                 grid.SetFooter(0, "WE_D_AM", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);

@@ -277,9 +277,9 @@ namespace Selneza.Asp.Pages.Production
                 grid.Cols.Remove("EXPIRATION_DT");
             }
 
-            // Both conditions must hold for removal. RenriTix keeps the warehouse and location
+            // All conditions must hold for removal. RenriTix and Eltelio keep the warehouse and location
             // columns for any grid ID, and the "_flexH_0_Type" grid keeps them for any variant.
-            if (customize != eCustomize.RenriTix && !sUniqueID.Equals("_flexH_0_Type"))
+            if (customize != eCustomize.RenriTix && customize != eCustomize.Eltelio && !sUniqueID.Equals("_flexH_0_Type"))
             {
                 grid.Cols.Remove(CL("WR_WH_NM"));
                 grid.Cols.Remove(CL("WR_LC_NM"));

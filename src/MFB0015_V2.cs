@@ -311,7 +311,10 @@ namespace Selneza.Asp.Pages.Production
             this.oneGrid1.CustomLayoutControlSizePreset = true;
             this.oneGrid1.InitCustomLayout();
 
-            BPM_Functions.RemoveMeFromParent(this.oPLN_CD);
+            if (this.customize != eCustomize.Belronex && this.customize != eCustomize.mirovo)
+            {
+                BPM_Functions.RemoveMeFromParent(this.oPLN_CD);
+            }
             // The transaction-partner control stays only for one customization and is detached for
             // all others.
             if (this.customize != eCustomize.quamenix)
@@ -461,14 +464,16 @@ namespace Selneza.Asp.Pages.Production
             }
 
             this.oBASELOC_FG.SetDataSourceBind(s, c);
-            // An empty INI entry gives "1" (process).
-            this.oBASELOC_FG.SelectedValue = (this.IniReader.ReadString("MFB0015", "BASELOC_FG").Equals("")) ? "1" : this.IniReader.ReadString("MFB0015", "BASELOC_FG");
 
             this.oREWORK_YN.SetDataSourceBind(new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1081, "0. 부"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1082, "1. 여") }, new string[] { "0", "1" });
             this.oDETAIL_YN.SetDataSourceBind(new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1159, "0. 무"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1160, "1. 유") }, new string[] { "0", "1" });
 
             if (this.customize != eCustomize.Belronex && this.customize != eCustomize.mirovo)
             {
+                // An empty INI entry gives "1" (process). The two customizations that detached the
+                // combo stay at "0" (warehouse).
+                this.oBASELOC_FG.SelectedValue = (this.IniReader.ReadString("MFB0015", "BASELOC_FG").Equals("")) ? "1" : this.IniReader.ReadString("MFB0015", "BASELOC_FG");
+
                 // This rebuilds the header grid from the flag actually selected. For example, with
                 // the name "_flexH" and flag "2", the section is "_flexH_2_Type". The two
                 // customizations that detached the combo keep their fixed type 0 layout.
