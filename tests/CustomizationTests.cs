@@ -53,7 +53,7 @@ namespace MFB0015.Tests
                     Assert.True(!host.D.FooterText.Contains("EVSARA_AM") && (c[0] == "N5561") == host.D.FooterText.Contains("사용금액"), c[0] + " footer " + host.D.FooterText);
                     Assert.True((c[0] == "N5490") == (Shows(host, "btnISU") && Shows(host, "btnBulkInset")), c[0] + " ISU/Bulk");
                     Assert.True((c[0] == "S1372") == Shows(host, "btnTIME"), c[0] + " Time");
-                    bool tag = c[0] == "38345" || c[0] == "N9313";
+                    bool tag = c[0] == "38345";
                     Assert.True(tag == (host.Field<L_Text_Button_Text>("oPLN_CD").Parent != null), c[0] + " plan");
                     Assert.True(tag == (host.Field<L_Combo>("oBASELOC_FG").Parent == null), c[0] + " flag");
                     if (tag) Assert.Equal("실적창고", host.Field<L_Text_Button_Text>("oBASELOC_CD").LabelText);
@@ -70,6 +70,11 @@ namespace MFB0015.Tests
                         host.Field<L_Combo>("oBASELOC_FG").SelectedValue = "0";
                         Assert.True(host.Frame.ToolBar.Items["btnISU"].Enabled && host.Frame.ToolBar.Items["btnBulkInset"].Enabled);
                         host.Search("1020", "1021");
+                    }
+                    else if (c[0] == "N7329")
+                    {
+                        host.Search();
+                        Assert.Equal("주간정상", host.H.GetDisplayText(PageHost.RowOf(host.H, "DOC_CD", "PR2026120001"), "STATUS_FG"));
                     }
                     else if (c[0] == "N4162")
                     {

@@ -192,7 +192,7 @@ namespace Selneza.Asp.Windows.Base.IGlobal
     {
         private static string userCode;
 
-        /// <summary>The login user's code, which is the employee code (EMP_CD).</summary>
+        /// <summary>The login user's code, the employee code (EMP_CD); by default the company's first employee.</summary>
         public static string UserCode
         {
             get
@@ -200,7 +200,8 @@ namespace Selneza.Asp.Windows.Base.IGlobal
                 if (userCode == null)
                 {
                     DataTable emp = DataServer.Current.Data.Tables["EMP"];
-                    userCode = emp != null && emp.Rows.Count > 0 ? emp.Rows[0]["EMP_CD"].ToString() : "E001";
+                    DataRow[] rows = emp != null ? emp.Select("CO_CD = '" + InfoCompany.CompanyCode + "'") : new DataRow[0];
+                    userCode = rows.Length > 0 ? rows[0]["EMP_CD"].ToString() : "E001";
                 }
                 return userCode;
             }
