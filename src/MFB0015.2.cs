@@ -137,7 +137,8 @@ namespace Selneza.Asp.Pages.Production
 
             grid.SetFooter(0, 1, 6, "S", MergeSort.CalcuEnums.None, HorizontalAlignment.Right);                                  
             grid.SetFooter(0, "USE_QT", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
-            grid.SetFooter(0, "EVSARA_AM", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
+            if (customize == eCustomize.EvsaRa)
+                grid.SetFooter(0, "EVSARA_AM", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
 
             if (customize == eCustomize.teltarex)
                 grid.SetFooter(0, "WE_D_AM", MergeSort.CalcuEnums.Sum, HorizontalAlignment.Right);
