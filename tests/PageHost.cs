@@ -93,6 +93,10 @@ namespace MFB0015.Tests
             IMFrame.Answers.Clear();
             Frame.Dispose();
             Application.DoEvents();
+            // Mono's drawing library is not safe for finalizers running beside drawing: let the
+            // finalizers of this page's fonts and brushes run now, while nothing draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }

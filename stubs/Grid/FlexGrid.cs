@@ -1059,6 +1059,7 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             {
                 col = _col >= Cols.Fixed && _col < Cols.Count ? _col : FirstColumn();
             }
+            int oldRow = _row;
             if (row != _row)
             {
                 RangeEventArgs e = new RangeEventArgs(new CellRange(_row, _col), new CellRange(row, col));
@@ -1093,7 +1094,7 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             }
             if (col != _col && _row == row)
             {
-                RangeEventArgs e = new RangeEventArgs(new CellRange(_row, _col), new CellRange(row, col));
+                RangeEventArgs e = new RangeEventArgs(new CellRange(oldRow, _col), new CellRange(row, col));
                 if (BeforeColChange != null)
                 {
                     BeforeColChange(this, e);
