@@ -116,6 +116,22 @@ namespace MFB0015.Tests
         }
 
         [Fact]
+        public void SavingAResultAnotherUserDeletedShowsTheConflictAndReloads()
+        {
+            using (var host = new PageHost())
+            {
+                host.Search();
+                host.H.UserEdit(4, "ITEM_QT", "13");
+                PageHost.Table("LPRODUCTION").Rows.Remove(Result("PR2026120005"));
+                IMFrame.Answers.Enqueue(DialogResult.Yes);
+                host.Search();
+                Assert.StartsWith("Result PR2026120005 no longer exists.", IMFrame.Shown.Last());
+                Assert.Equal(-1, PageHost.RowOf(host.H, "DOC_CD", "PR2026120005"));
+                Assert.Equal("PR2026120006", host.H[4, "DOC_CD"]);
+            }
+        }
+
+        [Fact]
         public void DeleteRemovesACheckedLineAloneAndACheckedResultWithItsLines()
         {
             using (var host = new PageHost())

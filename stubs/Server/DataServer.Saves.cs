@@ -9,9 +9,9 @@ namespace StandIn.Server
 {
     public sealed partial class DataServer
     {
-        private static DataServerException Conflict(string message)
+        private static Exception Conflict(string message)
         {
-            return new DataServerException(ConflictNumber, message);
+            return Failure(ConflictNumber, message);
         }
 
         /// <summary>A new result number: "PR" + yyyyMM of the date + a 4-digit sequence.</summary>
@@ -167,7 +167,7 @@ namespace StandIn.Server
             List<string> docs = SplitList(S(a, 2));
             if (docs.Count == 0)
             {
-                throw new DataServerException(ErrorNumber, "No result selected for the bulk insert.");
+                throw Failure(ErrorNumber, "No result selected for the bulk insert.");
             }
             string[] first = null;
             foreach (string docCd in docs)
@@ -186,7 +186,7 @@ namespace StandIn.Server
             DataRow h = FindHeader(company, docCd);
             if (h == null)
             {
-                throw new DataServerException(ErrorNumber, "Result " + docCd + " does not exist; save the result first.");
+                throw Failure(ErrorNumber, "Result " + docCd + " does not exist; save the result first.");
             }
             decimal useSq = 0m;
             foreach (DataRow line in Lines(company, docCd))
@@ -266,7 +266,7 @@ namespace StandIn.Server
                     return d;
                 }
             }
-            throw new DataServerException(ErrorNumber, "Line " + docCd + "/" + useSq + " does not exist.");
+            throw Failure(ErrorNumber, "Line " + docCd + "/" + useSq + " does not exist.");
         }
 
         #endregion

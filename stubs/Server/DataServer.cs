@@ -5,31 +5,36 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Xml;
 
 namespace StandIn.Server
 {
-    /// <summary>
-    /// A failed procedure. Number 60001 is the data conflict (missing or duplicate DOC_CD) on which
-    /// the page reloads its list.
-    /// </summary>
-    public class DataServerException : Exception
-    {
-        public DataServerException(int number, string message)
-            : base(message)
-        {
-            Number = number;
-        }
-
-        public int Number { get; private set; }
-    }
-
     public sealed partial class DataServer
     {
         public const int ConflictNumber = 60001;
         public const int ErrorNumber = 50000;
+
+        /// <summary>
+        /// A failed procedure, raised as a database server's error reaches its client: a SqlException
+        /// with the error number (60001 is the data conflict on which the page reloads its list).
+        /// The client library only builds these itself, so its internal constructors are used.
+        /// </summary>
+        private static Exception Failure(int number, string message)
+        {
+            const BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
+            SqlError error = (SqlError)typeof(SqlError).GetConstructor(inner, null,
+                new[] { typeof(int), typeof(byte), typeof(byte), typeof(string), typeof(string), typeof(string), typeof(int), typeof(Exception) }, null)
+                .Invoke(new object[] { number, (byte)0, (byte)16, "DataServer", message, "", 0, null });
+            SqlErrorCollection errors = (SqlErrorCollection)Activator.CreateInstance(typeof(SqlErrorCollection), true);
+            typeof(SqlErrorCollection).GetMethod("Add", inner).Invoke(errors, new object[] { error });
+            return (Exception)typeof(SqlException).GetConstructor(inner, null,
+                new[] { typeof(string), typeof(SqlErrorCollection), typeof(Exception), typeof(Guid) }, null)
+                .Invoke(new object[] { message, errors, null, Guid.Empty });
+        }
 
         // Stored tables: name, then columns (":d" marks a decimal column, all others are strings).
         // Strings default to "" and decimals to 0, so stored rows never hold DBNull.
@@ -202,7 +207,7 @@ namespace StandIn.Server
                 case "USP_MFB0015_GET_USE_WIP_NB_SELECT": return SelectWip(a);
                 case "USP_MFB0015_S1372_SELECT_DLG": return SelectStandardTime(a);
             }
-            throw new DataServerException(ErrorNumber, "Unknown procedure: " + procedure);
+            throw Failure(ErrorNumber, "Unknown procedure: " + procedure);
         }
 
         /// <summary>Runs a DML procedure and returns its output values.</summary>
@@ -220,7 +225,7 @@ namespace StandIn.Server
                 case "USP_MFB0015_UPDATE_D": result = UpdateD(a); break;
                 case "USP_MFB0015_DELETE_D": result = DeleteD(a); break;
                 case "USP_MFB0015_S1372_DML_DLG": result = SaveStandardTime(a); break;
-                default: throw new DataServerException(ErrorNumber, "Unknown procedure: " + procedure);
+                default: throw Failure(ErrorNumber, "Unknown procedure: " + procedure);
             }
             data.AcceptChanges();
             return result;
