@@ -149,6 +149,7 @@ namespace MFB0015.Tests
             using (var h = new PageHost())
             {
                 Help(Wh(h), "1110");
+                h.SeedDates();
                 var panel = h.Field<OneGrid>("oneGrid1");
                 var last = panel.GetEnabledLastControl();
                 h.Frame.Activate();

@@ -70,9 +70,15 @@ namespace MFB0015.Tests
         {
             Field<L_Text_Button_Text>("oBASELOC_CD").AControlText = baseloc;
             Field<L_Text_Button_Text>("oLOC_CD").AControlText = loc;
+            SeedDates();
+            Page.RunToolBar("Select");
+        }
+
+        /// <summary>Sets the date conditions to the seed data's month.</summary>
+        public void SeedDates()
+        {
             Field<L_Date_Date>("oDOC_DT").AControl.Text = "2026/12/01";
             Field<L_Date_Date>("oDOC_DT").BControl.Text = "2026/12/31";
-            Page.RunToolBar("Select");
         }
 
         /// <summary>The header row of a document, or -1.</summary>

@@ -17,6 +17,7 @@ namespace StandIn.Server
     {
         public const int ConflictNumber = 60001;
         public const int ErrorNumber = 50000;
+        private const int SeedYear = 2026;
 
         /// <summary>
         /// A failed procedure, raised as a database server's error reaches its client: a SqlException
@@ -137,7 +138,7 @@ namespace StandIn.Server
 
         // seed.xml: <seed><table name="ITEM"><row ITEM_CD="..." .../></table>...</seed>. Attributes are
         // column values (decimals written with a dot); a missing attribute keeps the column default.
-        // STOCK rows without P_YR are carried in the current year.
+        // STOCK rows without P_YR are stock of the seed's year, carried into every year up to the current one.
         private void LoadSeed(string path)
         {
             if (!File.Exists(path))
@@ -171,12 +172,14 @@ namespace StandIn.Server
                     table.Rows.Add(row);
                 }
             }
-            string year = DateTime.Today.ToString("yyyy");
-            foreach (DataRow row in data.Tables["STOCK"].Rows)
+            DataTable stock = data.Tables["STOCK"];
+            foreach (DataRow row in stock.Select("P_YR = ''"))
             {
-                if (Str(row["P_YR"]).Length == 0)
+                row["P_YR"] = SeedYear;
+                for (int year = SeedYear + 1; year <= DateTime.Today.Year; year++)
                 {
-                    row["P_YR"] = year;
+                    DataRow carried = stock.Rows.Add(row.ItemArray);
+                    carried["P_YR"] = year.ToString();
                 }
             }
             data.AcceptChanges();
