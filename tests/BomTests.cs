@@ -11,15 +11,10 @@ namespace MFB0015.Tests
 {
     public class BomTests
     {
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         // The routing dialog answered as a user: its own OK button.
         private static DialogResult ClickOk(PageDialog dlg)
         {
-            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Button>(dlg, "btnOK"), new object[] { EventArgs.Empty });
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(PageHost.Field<Button>(dlg, "btnOK"), new object[] { EventArgs.Empty });
             return dlg.DialogResult;
         }
 
@@ -126,10 +121,10 @@ namespace MFB0015.Tests
                 Check(host, "PR2026120005");
                 PageDialog.Script = dlg =>
                 {
-                    Get<L_Text_Button_Text>(dlg, "oLOC_CD").Clear();
+                    PageHost.Field<L_Text_Button_Text>(dlg, "oLOC_CD").Clear();
                     Assert.Equal(DialogResult.None, ClickOk(dlg));
-                    Get<L_Text_Button_Text>(dlg, "oLOC_CD").AControlText = "1111";
-                    Get<CheckBox>(dlg, "chkCopyRemarkYN").Checked = true;
+                    PageHost.Field<L_Text_Button_Text>(dlg, "oLOC_CD").AControlText = "1111";
+                    PageHost.Field<CheckBox>(dlg, "chkCopyRemarkYN").Checked = true;
                     return ClickOk(dlg);
                 };
                 host.Page.RunKey(Keys.F10);
@@ -141,7 +136,7 @@ namespace MFB0015.Tests
                 host.Search();
                 Check(host, "PR2026120006");
                 bool remembered = false;
-                PageDialog.Script = dlg => { remembered = Get<CheckBox>(dlg, "chkCopyRemarkYN").Checked; return DialogResult.Cancel; };
+                PageDialog.Script = dlg => { remembered = PageHost.Field<CheckBox>(dlg, "chkCopyRemarkYN").Checked; return DialogResult.Cancel; };
                 host.Page.RunKey(Keys.F10);
                 Assert.True(remembered);
             }
@@ -155,7 +150,7 @@ namespace MFB0015.Tests
                 host.Search("1020", "1021");
                 Check(host, "PR2026120009");
                 L_Combo flag = null;
-                PageDialog.Script = dlg => { flag = Get<L_Combo>(dlg, "oBASELOC_FG"); return DialogResult.Cancel; };
+                PageDialog.Script = dlg => { flag = PageHost.Field<L_Combo>(dlg, "oBASELOC_FG"); return DialogResult.Cancel; };
                 host.Page.RunKey(Keys.F10);
                 Assert.Equal("0", flag.SelectedValue);
                 Assert.False(flag.Enabled);

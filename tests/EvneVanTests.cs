@@ -53,11 +53,11 @@ namespace MFB0015.Tests
                 string period = null;
                 PageDialog.Script = dlg =>
                 {
-                    var w = F<L_Date_Date>(dlg, "oWIP_DT");
+                    var w = PageHost.Field<L_Date_Date>(dlg, "oWIP_DT");
                     period = w.AControl.Text + "~" + w.BControl.Text;
-                    F<L_Combo>(dlg, "oREMAIN_YN").SelectedValue = "1";          // with something left
+                    PageHost.Field<L_Combo>(dlg, "oREMAIN_YN").SelectedValue = "1";          // with something left
                     Run(dlg, "_btnRetireve_Click");
-                    var g = F<FlexGrid>(dlg, "_flexH");
+                    var g = PageHost.Field<FlexGrid>(dlg, "_flexH");
                     Assert.Equal(new[] { "WP2026110001", "WP2026120001" }, Enumerable.Range(1, g.RowCount).Select(i => g[i, "WIP_NB"].ToString()));
                     g.UserCheck(1, "S");
                     g.UserCheck(2, "S");                                       // refused: one row only
@@ -81,7 +81,7 @@ namespace MFB0015.Tests
                 PageDialog.Script = dlg =>
                 {
                     Run(dlg, "_btnRetireve_Click");
-                    var g = F<FlexGrid>(dlg, "_flexH");
+                    var g = PageHost.Field<FlexGrid>(dlg, "_flexH");
                     g.UserCheck(PageHost.RowOf(g, "WIP_NB", "WP2026120001"), "S");
                     Run(dlg, "_btnApply_Click");
                     return dlg.DialogResult;

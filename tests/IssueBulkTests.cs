@@ -16,15 +16,10 @@ namespace MFB0015.Tests
     /// <summary>Issue apply and bulk material entry (RalraNex N5490, flag "0").</summary>
     public class IssueBulkTests
     {
-        internal static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         internal static void Click(object dlg, string button)
         {
             dlg.GetType().GetMethod("_btnCommon_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(dlg, new object[] { F<object>(dlg, button), EventArgs.Empty });
+                .Invoke(dlg, new object[] { PageHost.Field<object>(dlg, button), EventArgs.Empty });
         }
 
         static PageHost Open(string baseloc, string loc)
@@ -48,12 +43,12 @@ namespace MFB0015.Tests
                 string footer = null;
                 PageDialog.Script = dlg =>
                 {
-                    var period = F<L_Date_Date>(dlg, "oCond_ISU_DT");
+                    var period = PageHost.Field<L_Date_Date>(dlg, "oCond_ISU_DT");
                     period.AControl.Text = "2026/12/01";
                     period.BControl.Text = "2026/12/31";
                     Click(dlg, "_btnRetireve");
-                    var h = F<FlexGrid>(dlg, "_flexH");
-                    var d = F<FlexGrid>(dlg, "_flexD");
+                    var h = PageHost.Field<FlexGrid>(dlg, "_flexH");
+                    var d = PageHost.Field<FlexGrid>(dlg, "_flexD");
                     Assert.Equal(2, h.RowCount);                 // IS..01/1 and IS..02/1 (01/2 is used)
                     h.UserCheck(1, "S");
                     h.UserCheck(2, "S");
@@ -122,8 +117,8 @@ namespace MFB0015.Tests
                 }
                 PageDialog.Script = dlg =>
                 {
-                    Assert.Equal(2, F<FlexGrid>(dlg, "_flexH").RowCount);
-                    var d = F<FlexGrid>(dlg, "_flexD");
+                    Assert.Equal(2, PageHost.Field<FlexGrid>(dlg, "_flexH").RowCount);
+                    var d = PageHost.Field<FlexGrid>(dlg, "_flexD");
                     HelpScript.Pick = Pick("ITEM_CD IN ('RM3001','RM3002')");
                     d.UserHelp(1, "CITEM_CD");
                     d.UserEdit(1, "USE_QT", 90);

@@ -62,7 +62,13 @@ namespace MFB0015.Tests
 
         public T Field<T>(string name)
         {
-            return (T)typeof(Selneza.Asp.Pages.Production.MFB0015).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Page);
+            return Field<T>(Page, name);
+        }
+
+        /// <summary>A field of the page or of one of its dialogs, as the designer declared it.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>Sets the warehouse/location conditions and the date range, then searches.</summary>

@@ -34,7 +34,7 @@ namespace MFB0015.Tests
                 string[] loaded = null, reopened = null;
                 PageDialog.Script = dlg =>
                 {
-                    var g = F<FlexGrid>(dlg, "_flex");
+                    var g = PageHost.Field<FlexGrid>(dlg, "_flex");
                     loaded = Times(g);
                     PressEnter(g, 2, "WORKING_TIME");
                     Assert.Equal("0000", g[2, "WORKING_TIME"].ToString());
@@ -44,7 +44,7 @@ namespace MFB0015.Tests
                     return dlg.DialogResult;
                 };
                 host.Page.RunCustom(host.Field<ButtonVS>("btnTIME"));
-                PageDialog.Script = dlg => { reopened = Times(F<FlexGrid>(dlg, "_flex")); return DialogResult.Cancel; };
+                PageDialog.Script = dlg => { reopened = Times(PageHost.Field<FlexGrid>(dlg, "_flex")); return DialogResult.Cancel; };
                 host.Page.RunCustom(host.Field<ButtonVS>("btnTIME"));
 
                 Assert.Equal(new[] { "0=0730", "1=" }, loaded);
@@ -100,7 +100,7 @@ namespace MFB0015.Tests
 
                 PageDialog.Script = dlg =>
                 {
-                    var g = F<FlexGrid>(dlg, "_flex");
+                    var g = PageHost.Field<FlexGrid>(dlg, "_flex");
                     g.UserEdit(1, "WORKING_TIME", "0875");
                     Assert.Equal("0800", g[1, "WORKING_TIME"].ToString());
                     return DialogResult.Cancel;
