@@ -1,6 +1,6 @@
 // The start: does the host program's part for MFB0015 — sets the session as a login would, opens the page in the
 // stand-in frame and runs the message loop.
-// Arguments: [customer code] [company] [cost-method setting] [DOC_CD[:USE_SQ]]   e.g.  N5490 1000 0 PR2026120001:2
+// Arguments: [customer code] [company] [cost-method setting] [DOC_CD[:USE_SQ]] [grant]   e.g.  N5490 1000 0 PR2026120001:2
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -19,10 +19,11 @@ namespace StandIn.Example
             InfoCompany.CustCode = args.Length > 0 ? args[0] : "";
             InfoCompany.CompanyCode = args.Length > 1 ? args[1] : "1000";
             IcmHelp.IndividualCostMethod = args.Length > 2 ? int.Parse(args[2]) : 0;
+            CurrentPage.Grant = args.Length > 4 ? args[4] : "";
             GlobalConfig.CApplication.Language = "KOR";
 
             MFB0015 page = new MFB0015();
-            if (args.Length > 3)
+            if (args.Length > 3 && args[3].Length > 0)
             {
                 // Opens at a document as another page would: with the server's row of the result and a line number.
                 string[] key = args[3].Split(':');

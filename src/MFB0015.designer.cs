@@ -148,7 +148,7 @@ namespace Selneza.Asp.Pages.Production
 							if (rows.Length > 1 && _flexH.GetCheckState(_flexH.RowCount) != CHECK_STATE.None)
 								AddNewLineH("", false);
 
-							for (int i = _flexH.Rows.Fixed; i <= _flexH.RowCount; i++)
+							for (int i = curRowH; i <= _flexH.RowCount; i++)
 							{
 								if (_flexH.GetCheckState(i) != CHECK_STATE.True)
 								{

@@ -272,15 +272,15 @@ namespace Selneza.Asp.Pages.Production
                      // On the last row, the location columns and the lot are written from the
                      // literal values list instead of the selected item row; on other rows only
                      // the lot is, and it is cleared because a new item makes the old lot invalid.
-                     string[] skipCols = (isLast ? new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB", "ACCT_FG" } : new string[] { "LOT_NB" });
+                     string[] skipCols = (isLast ? new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB" } : new string[] { "LOT_NB" });
 
                      // Only a lookup on the last row with a row above it copies process,
                      // workplace, their flags and names from the previous row, so a line added at
                      // the bottom starts with the same location as the line before it.
                      if (isLast && this._flexD.Row > this._flexD.Rows.Fixed)
                      {
-                        values.AddRange(new object[] { this._flexD[this._flexD.Row - 1, "BASELOC_FG"].ToString(), this._flexD[this._flexD.Row - 1, "BASELOC_CD"].ToString(), this._flexD[this._flexD.Row - 1, CL("BASELOC_NM")].ToString(), this._flexD[this._flexD.Row - 1, "LOC_CD"].ToString(), this._flexD[this._flexD.Row - 1, CL("LOC_NM")].ToString(), string.Empty, this._flexD[this._flexD.Row - 1, CL("ACCT_FG")].ToString() });
-                        columns.AddRange(new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB", "ACCT_FG" });
+                        values.AddRange(new object[] { this._flexD[this._flexD.Row - 1, "BASELOC_FG"].ToString(), this._flexD[this._flexD.Row - 1, "BASELOC_CD"].ToString(), this._flexD[this._flexD.Row - 1, CL("BASELOC_NM")].ToString(), this._flexD[this._flexD.Row - 1, "LOC_CD"].ToString(), this._flexD[this._flexD.Row - 1, CL("LOC_NM")].ToString(), string.Empty });
+                        columns.AddRange(new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB" });
                      }
 
                      DataColumnCollection cc0 = rows[0].Table.Columns;
@@ -382,7 +382,7 @@ namespace Selneza.Asp.Pages.Production
                   // Lots are filtered by item, year, division and the row's process and workplace,
                   // so those must be set before a lot can be found. Quotes are doubled because the
                   // values are pasted into the filter text.
-                  strWhere = " ITEM_CD = '" + this._flexD[e.Row, "CITEM_CD"].ToString().Replace("'", "''") + "' AND (LOT_NB IS NOT NULL OR LOT_NB <> '')";
+                  strWhere = " ITEM_CD = '" + this._flexD[e.Row, "CITEM_CD"].ToString().Replace("'", "''") + "' AND (LOT_NB IS NOT NULL AND LOT_NB <> '')";
                   strWhere += " AND P_YR = '" + this._flexH["DOC_DT"].ToString().Substring(0, 4) + "'";
                   strWhere += " AND DIV_CD = '" + EscapeQuote(m_parentForm.GetDIV_CD) + "'";
                   strWhere += " AND WH_CD = '" + EscapeQuote(_flexD[e.Row, "BASELOC_CD"]) + "'";

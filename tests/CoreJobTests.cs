@@ -74,6 +74,7 @@ namespace MFB0015.Tests
                 host.H.UserEdit(r, "PITEM_CD", "FG1002");
                 Assert.Equal("제어반 B형", host.H[r, "ITEM_NM"]);
                 Assert.Equal("EA", host.H[r, "UNIT_DC"]);
+                Assert.Equal(new object[] { r, "" }, new object[] { host.H.Row, host.H[r, "DOC_CD"] });  // stays on the new line, unsaved
                 host.H.UserEdit(r, "ITEM_QT", "5");
                 host.H.UserMoveTo(r - 1, "DOC_DT");                       // leaving the row saves it
                 string doc = host.H[r, "DOC_CD"].ToString();

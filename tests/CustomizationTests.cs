@@ -62,7 +62,8 @@ namespace MFB0015.Tests
                         host.Field<L_Combo>("oBASELOC_FG").SelectedValue = "2";
                         Assert.Equal("입고창고", host.H.Cols["WR_WH_NM"].Caption);
                         Assert.Contains("WR_LC_NM", host.H.GetNotNullColumn());
-                        host.Search("1210", "1211");
+                        host.Field<L_Combo>("oBASELOC_FG").SelectedValue = "1";  // its default flag
+                        host.Search();
                     }
                     else if (c[0] == "N5490")
                     {

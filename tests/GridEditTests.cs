@@ -28,16 +28,6 @@ namespace MFB0015.Tests
             return decimal.Parse(g[row, col].ToString());
         }
 
-        /// <summary>Runs body with the quantity settings S/02 (digits) and S/10 (rounding), then puts them back.</summary>
-        private static void WithRounding(string digits, string mode, Action body)
-        {
-            string d = InfoConfig.SysCfg["S|02"], m = InfoConfig.SysCfg["S|10"];
-            InfoConfig.SysCfg["S|02"] = digits;
-            InfoConfig.SysCfg["S|10"] = mode;
-            try { body(); }
-            finally { InfoConfig.SysCfg["S|02"] = d; InfoConfig.SysCfg["S|10"] = m; }
-        }
-
         private static void AddStock(string item, string lot, string wh, string lc, decimal qty)
         {
             PageHost.Table("STOCK").Rows.Add("1000", item, lot, "1000", wh, lc, DateTime.Today.ToString("yyyy"), qty);
@@ -154,6 +144,10 @@ namespace MFB0015.Tests
                 host.H.UserEdit(r, "LOT_NB", "F2612-003");
                 Assert.Equal(new object[] { "", 20m }, new object[] { host.H[r, "LOT_NB"], Dec(host.H, r, "ITEM_QT") });
 
+                IMFrame.Answers.Enqueue(DialogResult.No);
+                host.H.UserHelp(r, "LOT_NB");
+                Assert.Equal(new object[] { "", 20m }, new object[] { host.H[r, "LOT_NB"], Dec(host.H, r, "ITEM_QT") });
+
                 IMFrame.Answers.Enqueue(DialogResult.Yes);
                 host.H.UserHelp(r, "LOT_NB");
                 Assert.Equal(new[] { "F2612-003" }, offered);
@@ -192,24 +186,21 @@ namespace MFB0015.Tests
         [Fact]
         public void TeltarexHeaderComputesInstructedQuantityRateAndAmount()
         {
-            WithRounding("1", "0", () =>
+            using (var host = new PageHost("S2843", "2000"))              // company 2000: 3 places, up
             {
-                using (var host = new PageHost("S2843", "2000"))
-                {
-                    host.Search("7110", "7111");
-                    int r = host.H.RowCount;
-                    HelpScript.Pick = Pick("ITEM_CD", "FG1001");
-                    host.H.UserHelp(r, "PITEM_CD");
-                    Assert.Equal(new[] { 40m, 1500m }, new[] { Dec(host.H, r, "PACK_PO_QT"), Dec(host.H, r, "WE_UM") });
+                host.Search("7110", "7111");
+                int r = host.H.RowCount;
+                HelpScript.Pick = Pick("ITEM_CD", "FG1001");
+                host.H.UserHelp(r, "PITEM_CD");
+                Assert.Equal(new[] { 40m, 1500m }, new[] { Dec(host.H, r, "PACK_PO_QT"), Dec(host.H, r, "WE_UM") });
 
-                    host.H.UserEdit(r, "ITEM_QT", 100);
-                    host.H.UserEdit(r, "WE_BATCH_QT", 3);
-                    Assert.Equal(new[] { 120m, 83.3m, 150000m }, new[] { Dec(host.H, r, "WE_QT"), Dec(host.H, r, "WE_RT"), Dec(host.H, r, "WE_AM") });
+                host.H.UserEdit(r, "ITEM_QT", 100);
+                host.H.UserEdit(r, "WE_BATCH_QT", 3);
+                Assert.Equal(new[] { 120m, 83.334m, 150000m }, new[] { Dec(host.H, r, "WE_QT"), Dec(host.H, r, "WE_RT"), Dec(host.H, r, "WE_AM") });
 
-                    host.H.UserEdit(r, "WE_UM", 1200);
-                    Assert.Equal(120000m, Dec(host.H, r, "WE_AM"));
-                }
-            });
+                host.H.UserEdit(r, "WE_UM", 1200);
+                Assert.Equal(120000m, Dec(host.H, r, "WE_AM"));
+            }
         }
 
         [Fact]
@@ -273,20 +264,17 @@ namespace MFB0015.Tests
         [Fact]
         public void BrinoTiaConvertsBetweenCountAndWeightWithTheQuantityRounding()
         {
-            WithRounding("1", "1", () =>
+            using (var host = new PageHost("N4457"))                      // company 1000: 2 places, down
             {
-                using (var host = new PageHost("N4457"))
-                {
-                    host.Search();
-                    int r = host.H.RowCount;
-                    host.H.UserEdit(r, "PITEM_CD", "FG1002");
-                    Assert.Equal(new[] { "1.2", "KG" }, new[] { Dec(host.H, r, "WEIGHT_QT").ToString("0.#"), host.H[r, "WEIGHT_UM"].ToString() });
-                    host.H.UserEdit(r, "ITEM_QT", 10);
-                    Assert.Equal(8.4m, Dec(host.H, r, "CUST_QT"));   // 10 / 1.2 = 8.33 up
-                    host.H.UserEdit(r, "CUST_QT", 3.33m);
-                    Assert.Equal(4m, Dec(host.H, r, "ITEM_QT"));     // 3.996 up
-                }
-            });
+                host.Search();
+                int r = host.H.RowCount;
+                host.H.UserEdit(r, "PITEM_CD", "FG1002");
+                Assert.Equal(new[] { "1.2", "KG" }, new[] { Dec(host.H, r, "WEIGHT_QT").ToString("0.#"), host.H[r, "WEIGHT_UM"].ToString() });
+                host.H.UserEdit(r, "ITEM_QT", 10);
+                Assert.Equal(8.33m, Dec(host.H, r, "CUST_QT"));   // 10 / 1.2 = 8.333
+                host.H.UserEdit(r, "CUST_QT", 3.33m);
+                Assert.Equal(3.99m, Dec(host.H, r, "ITEM_QT"));   // 3.996
+            }
         }
 
         [Fact]

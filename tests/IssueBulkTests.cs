@@ -105,6 +105,7 @@ namespace MFB0015.Tests
         {
             using (var host = Open("1110", "1111"))
             {
+                PageHost.Table("STOCK").Rows.Add("1000", "RM3001", "", "1000", "1010", "1011", "2026", 999m);   // stock with no lot
                 host.Page.RunCustom(host.Field<ButtonVS>("btnBulkInset"));
                 Assert.Equal("자재 일괄 등록할 항목을 선택해 주십시오.", IMFrame.Shown.Last());
 
@@ -121,15 +122,21 @@ namespace MFB0015.Tests
                     var d = PageHost.Field<FlexGrid>(dlg, "_flexD");
                     HelpScript.Pick = Pick("ITEM_CD IN ('RM3001','RM3002')");
                     d.UserHelp(1, "CITEM_CD");
+                    Assert.Equal("0", d[1, "ACCT_FG"]);           // the item's own account
                     d.UserEdit(1, "USE_QT", 90);
                     d.UserEdit(2, "USE_QT", 5);
                     HelpScript.Pick = Pick("CODE='1010'");
                     d.UserHelp(1, "BASELOC_NM");
                     HelpScript.Pick = Pick("CODE='1011'");
                     d.UserHelp(1, "LOC_NM");
-                    HelpScript.Pick = Pick("LOT_NB='L2612-002'");  // 80 in stock < 90 wanted
-                    IMFrame.Answers.Enqueue(DialogResult.Yes);
+                    string[] offered = null;
+                    HelpScript.Pick = t => { offered = t.Rows.Cast<DataRow>().Select(x => x["CODE"].ToString()).ToArray(); return t.Select("CODE='L2612-002'"); };
+                    IMFrame.Answers.Enqueue(DialogResult.No);    // 80 in stock < 90 wanted: refused
                     d.UserHelp(1, "LOT_NB");                     // leaving LOC_NM fills row 2's location
+                    Assert.Equal(new object[] { "", 90m }, new object[] { d[1, "LOT_NB"], Convert.ToDecimal(d[1, "USE_QT"]) });
+                    IMFrame.Answers.Enqueue(DialogResult.Yes);
+                    d.UserHelp(1, "LOT_NB");
+                    Assert.Equal(new[] { "L2612-001", "L2612-002" }, offered);
                     Assert.Equal(80m, Convert.ToDecimal(d[1, "USE_QT"]));
                     Click(dlg, "_btnOK");
                     return dlg.DialogResult;

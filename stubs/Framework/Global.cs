@@ -224,19 +224,16 @@ namespace Selneza.Asp.Windows.Base.IGlobal
     /// <summary>System formats and settings of the company.</summary>
     public class InfoConfig
     {
-        /// <summary>System settings by (group, code); "S","02" = quantity digits, "S","10" = rounding mode.</summary>
-        public static readonly Dictionary<string, string> SysCfg = new Dictionary<string, string>
-        {
-            { "S|02", "0" },
-            { "S|10", "0" },
-        };
-
         private static readonly Selneza.Asp.Windows.Base.SCalculator calculator = new Selneza.Asp.Windows.Base.SCalculator();
 
+        /// <summary>
+        /// A system setting of the logged-in company by (group, code), from the server's SYS_CFG;
+        /// "S","02" = quantity digits, "S","10" = rounding mode.
+        /// </summary>
         public static string GetSysCfg(string group, string code)
         {
-            string value;
-            return SysCfg.TryGetValue(group + "|" + code, out value) ? value : string.Empty;
+            DataRow[] rows = DataServer.Current.Data.Tables["SYS_CFG"].Select("CO_CD = '" + InfoCompany.CompanyCode + "' AND CFG_FG = '" + group + "' AND CFG_CD = '" + code + "'");
+            return rows.Length > 0 ? rows[0]["CFG_VAL"].ToString() : string.Empty;
         }
 
         public static Selneza.Asp.Windows.Base.SCalculator SCalculator

@@ -1373,10 +1373,18 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
                 return;
             }
             string text = this[row, col].ToString();
+            DataRow dr = GetDataRow(row);
+            object origin = _table.Columns.Contains(col) ? dr[col] : DBNull.Value;
+            CHECK_STATE state = GetCheckState(row);
             CodeHelpEventArgs e = new CodeHelpEventArgs(row, col, text, text, CodeHelpEnum.HelpKey, CreateHelpInstance(help.Help));
             if (CodeHelp != null)
             {
                 CodeHelp(this, e);
+            }
+            if (e.Cancel && _table.Columns.Contains(col))
+            {
+                Restore(dr, col, origin, state);
+                return;
             }
             RefreshCells();
         }
