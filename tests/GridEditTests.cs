@@ -30,7 +30,7 @@ namespace MFB0015.Tests
 
         private static void AddStock(string item, string lot, string wh, string lc, decimal qty)
         {
-            PageHost.Table("STOCK").Rows.Add("1000", item, lot, "1000", wh, lc, DateTime.Today.ToString("yyyy"), qty);
+            PageHost.Table("STOCK").Rows.Add("1000", item, lot, "1000", wh, lc, "2026", qty);
         }
 
         [Fact]
