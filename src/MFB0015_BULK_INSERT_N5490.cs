@@ -196,11 +196,12 @@ namespace Selneza.Asp.Pages.Production
             RoundedButton btn = (RoundedButton)sender;
             if (btn.Equals(this._btnOK))
             {
-               // The last grid row is left out of the check, so the trailing blank entry line that
-               // AddRow and lookups keep at the bottom does not block OK; every other row must
-               // carry both a process and a workplace code.
-               for (int i = 0; i < this.m_DetailDt.Rows.Count - 1; i++)
+               // The last grid row is left out of the check while it has no item, so the trailing
+               // blank entry line that AddRow and lookups keep at the bottom does not block OK;
+               // every other row must carry both a process and a workplace code.
+               for (int i = 0; i < this.m_DetailDt.Rows.Count; i++)
                {
+                  if (i == this.m_DetailDt.Rows.Count - 1 && string.IsNullOrEmpty(this.m_DetailDt.Rows[i]["CITEM_CD"].ToString())) continue;
                   if (string.IsNullOrEmpty(this.m_DetailDt.Rows[i]["BASELOC_CD"].ToString()))
                   {
                      IMFrame.ShowMsg(LangUtil.GetLangString(GlobalConfig.CApplication.Language, "MFB0015", 1209, "컬럼 [사용공정] 에 필수값을 입력해 주세요."), MessageBoxButtons.OK, Msg.IconType.Stop);
@@ -439,13 +440,14 @@ namespace Selneza.Asp.Pages.Production
                      }
 
                   }
-                  // The lot column is its own code and name, so only the code is written; for
-                  // process and workplace, both the code and the display name are set.
+                  // The lot column is its own code and name, so only the code is written, and
+                  // nothing when the lot was refused; for process and workplace, both the code
+                  // and the display name are set.
                   if (e.ColumnName.Equals("LOT_NB") && !e.Cancel)
                   {
                      this._flexD[e.Row, code] = e.IHelpForm.CodeValues[0];
                   }
-                  else
+                  else if (!e.ColumnName.Equals("LOT_NB"))
                   {
                      this._flexD[e.Row, code] = e.IHelpForm.CodeValues[0].ToString();
                      this._flexD[e.Row, name] = e.IHelpForm.CodeNames[0].ToString();
