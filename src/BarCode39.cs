@@ -54,8 +54,8 @@ namespace Selneza.Asp.Pages.Production
                 // With no smoothing and one bit per pixel, bars stay pure black on white, without
                 // grey edges that would blur bar widths.
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixel;
-                g.FillRectangle(new SolidBrush(Color.White), 0, 0, 250, 40); //<--Adjust size as you need
-                g.DrawString(txt, fntCode39, new SolidBrush(Color.Black), 0, 0);
+                g.FillRectangle(Brushes.White, 0, 0, 250, 40); //<--Adjust size as you need
+                g.DrawString(txt, fntCode39, Brushes.Black, 0, 0);
             }
             return img;
         }
@@ -65,6 +65,7 @@ namespace Selneza.Asp.Pages.Production
             System.Drawing.Image img = this.GetBarCodeImage(txt);
             MemoryStream ms = new MemoryStream();
             img.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+            img.Dispose();
             Byte[] imgData = ms.ToArray();
             ms.Close();
             return imgData;

@@ -92,6 +92,7 @@ namespace Selneza.Asp.Pages.Production
                     {
                         DataTable dt = dlg.GetApplyDataTable();
                         DataTable dtDetail = dlg.GetDetailDataTable();
+                        int applied = 0;
                         foreach (DataRow dr in dt.Rows)
                         {
                             // Each pass writes into whichever header row is current. Later applied
@@ -137,11 +138,15 @@ namespace Selneza.Asp.Pages.Production
                                 _flexH.SetCheckState(_flexH.Row, CHECK_STATE.Modified);
                             }
                             // With isFocus true, this first validates and saves the current header
-                            // and detail. On any failure it returns without adding a line.
+                            // and detail. On any failure it returns without adding a line, and the
+                            // rows not yet applied are left for a later apply.
+                            int rowCount = _flexH.RowCount;
                             AddNewLineH("DOC_CD", true);
+                            if (_flexH.RowCount == rowCount) break;
+                            applied++;
                         }
-                        // The count is the number of rows the dialog returned.
-                        IMFrame.ShowMsg(string.Format(LangUtil.GetLangString(GlobalConfig.CApplication.Language, "MFB0015", 1178, "총 {0} 건의 항목이 적용되었습니다."), dt.Rows.Count), MessageBoxButtons.OK, IconType.Information);
+                        // The count is the number of rows saved.
+                        IMFrame.ShowMsg(string.Format(LangUtil.GetLangString(GlobalConfig.CApplication.Language, "MFB0015", 1178, "총 {0} 건의 항목이 적용되었습니다."), applied), MessageBoxButtons.OK, IconType.Information);
                         SelectList();
                     }
                 }
@@ -173,7 +178,7 @@ namespace Selneza.Asp.Pages.Production
                         RalraNexChk = true;
                         DataTable dt = dlg.GetDetailDt();
                         // Starts at the last detail row. Below, that row is reused when it has no
-                        // item code, and a new line is added otherwise.
+                        // item code, and a new line is added otherwise or when there is no detail row.
                         int nowRow = this._flexD.Rows.Count - 1;
                         string[] detailCols = {
 						"CO_CD",
@@ -195,11 +200,10 @@ namespace Selneza.Asp.Pages.Production
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             DataRow dr = dt.Rows[i];
-                            if (!this._flexD[nowRow, "CITEM_CD"].ToString().Equals(string.Empty))
+                            if (this._flexD.GetDataRow(nowRow) == null || !this._flexD[nowRow, "CITEM_CD"].ToString().Equals(string.Empty))
                             {
-                                // This overload does not call AddFinished. It adds no row when the
-                                // header is Modified or Empty, controlledCTR_CD_84 is 0 and the
-                                // variant is not EvneVan.
+                                // This overload does not call AddFinished. With RalraNexChk set it
+                                // adds the row whatever the current header's state.
                                 this.AddNewLineD("CITEM_CD", false, false);
                                 nowRow++;
                             }
@@ -514,11 +518,12 @@ namespace Selneza.Asp.Pages.Production
 
         /// <summary>
         /// AddFinished runs only when isMessageBox is true, so bulk insert can add lines without
-        /// it.
+        /// it. During bulk insert the lines go to the checked results, so the current header's
+        /// state does not stop them.
         /// </summary>
         private void AddNewLineD(string focusColumn, bool isFocus, bool isMessageBox)
         {
-            if (controlledCTR_CD_84 == 0 && customize != eCustomize.EvneVan)
+            if (controlledCTR_CD_84 == 0 && customize != eCustomize.EvneVan && !RalraNexChk)
             {
                 if (this._flexH.GetCheckState() == CHECK_STATE.Modified || this._flexH.GetCheckState() == CHECK_STATE.Empty)
                 {

@@ -311,6 +311,7 @@ namespace Selneza.Asp.Pages.Production
                 // For lorvomex, the URL column is drawn as blue underlined text centered over the
                 // normal background and border.
                 TextRenderer.DrawText(e.Graphics, val, newFont, rect, Color.Blue, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                newFont.Dispose();
 
                 e.Handled = true;
             }

@@ -61,15 +61,15 @@ namespace Selneza.Asp.Pages.Production
                             notNullFields.Insert(i, "LOT_NB");
                             break;
                         }
-                        // If LOT_NB is to the right of every required column, it is appended. When
-                        // there are no other required columns, this loop never runs and LOT_NB is
-                        // not added.
+                        // If LOT_NB is to the right of every required column, it is appended.
                         if (i == notNullFields.Count - 1)
                         {
                             notNullFields.Add("LOT_NB");
                             break;
                         }
                     }
+                    // With no other required column the loop never runs, and LOT_NB is the only one.
+                    if (notNullFields.Count == 0) notNullFields.Add("LOT_NB");
                 }
             }
 
@@ -542,8 +542,14 @@ namespace Selneza.Asp.Pages.Production
                 List<string> existList = new List<string>(this.GetDetailExistList());
 
                 int output = 0;
-                // Only the current header row is expanded.
+                // Only the current header row is expanded. A result that already has detail rows
+                // is not expanded again, as in OnBOMConfirm, and is reported as unprocessed.
                 int curRow = this._flexH.Row;
+                if (existList.Contains(this._flexH[curRow, "DOC_CD"].ToString()))
+                {
+                    IGlobal.IMFrame.ShowMsg(string.Format(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1062, "저장된 항목 수 : {0} 건\n미처리 항목 수 : {1} 건{2}"), 0, 1, string.Empty));
+                    return;
+                }
                 DataTable dt = GetBatchSelect(curRow, dlg.oBASELOC_CD.AControlText, dlg.oLOC_CD.AControlText, sbom_fg, ref output,
                     args["BOM_REMARK_DC_COPY"].ToString());
 

@@ -166,14 +166,14 @@ namespace Selneza.Asp.Pages.Production
 
 								para[seq++] = IGlobal.GlobalConfig.CApplication.Language;							//LanGubun
 								para[seq++] = IGlobal.InfoCompany.CompanyCode;                                      //CompanyCode
-								para[seq++] = this.retNull(_flexH["PITEM_CD"]);									    //ITEM_CD
+								para[seq++] = this.retNull(_flexH[e.Row, "PITEM_CD"]);									    //ITEM_CD
 
 								dt = (DataTable)IGlobal.IMFrame.Invoke("USP_MFB0015_SELECT_SITEM_WEIGHT_UM", para);
 
 								if (dt != null && dt.Rows.Count > 0)
 								{
-									_flexH["WEIGHT_QT"] = dt.Rows[0]["WEIGHT_QT"].ToString();
-									_flexH["WEIGHT_UM"] = dt.Rows[0]["WEIGHT_UM"].ToString();
+									_flexH[e.Row, "WEIGHT_QT"] = dt.Rows[0]["WEIGHT_QT"].ToString();
+									_flexH[e.Row, "WEIGHT_UM"] = dt.Rows[0]["WEIGHT_UM"].ToString();
 								}
 							}
 						}
@@ -308,7 +308,7 @@ namespace Selneza.Asp.Pages.Production
 
 						if (e.ColumnName == "LOT_NB")
 						{
-							_flexH[e.Row, column1] = e.IHelpForm.CodeValues[0].ToString();
+							if (!e.Cancel) _flexH[e.Row, column1] = e.IHelpForm.CodeValues[0].ToString();
 						}
 						else
 						{

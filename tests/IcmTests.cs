@@ -98,12 +98,17 @@ namespace MFB0015.Tests
             using (var host = new PageHost(costMethod: 1))
             {
                 host.Search();
-                host.H.UserMoveTo(PageHost.RowOf(host.H, "DOC_CD", "PR2026120006"), "PITEM_CD");
+                int r = PageHost.RowOf(host.H, "DOC_CD", "PR2026120006");
+                host.H.UserMoveTo(r, "PITEM_CD");
+                host.H.UserCheck(r, "S");
                 PageDialog.Script = dlg => DialogResult.OK;
                 HelpScript.Pick = rows => rows.Select();
                 host.Page.RunKey(Keys.F10);
                 // FG1003 x 8: RM3001 12 (lot L2612-003 at 1110/1111); RM3003 has no stock there.
                 Assert.Equal(new[] { "RM3001:12:L2612-003:RV2026110001" }, Lines("PR2026120006"));
+                host.Page.RunKey(Keys.F10);                      // a result with lines is not expanded again
+                Assert.Equal(new[] { "RM3001:12:L2612-003:RV2026110001" }, Lines("PR2026120006"));
+                Assert.Equal("저장된 항목 수 : 0 건\n미처리 항목 수 : 1 건", IMFrame.Shown.Last());
             }
         }
     }

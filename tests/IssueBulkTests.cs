@@ -84,6 +84,37 @@ namespace MFB0015.Tests
         }
 
         [Fact]
+        public void IssueApplyStopsAtARowThatCannotBeSavedAndCountsOnlyTheSavedRows()
+        {
+            using (var host = Open("1020", "1021"))
+            {
+                DataRow lotless = PageHost.Table("ISU").NewRow();   // a lot item issued with no lot number
+                foreach (var v in new[] { "CO_CD=1000", "DIV_CD=1000", "DEPT_CD=D100", "EMP_CD=E001", "ISU_NB=IS2026120000", "ISU_SQ=1",
+                    "ISU_DT=20261201", "TR_CD=T001", "WH_CD=1020", "LC_CD=1021", "ITEM_CD=FG1001", "ITEM_QT=4" })
+                    lotless[v.Split('=')[0]] = v.Split('=')[1];
+                PageHost.Table("ISU").Rows.Add(lotless);
+                PageDialog.Script = dlg =>
+                {
+                    var period = PageHost.Field<L_Date_Date>(dlg, "oCond_ISU_DT");
+                    period.AControl.Text = "2026/12/01";
+                    period.BControl.Text = "2026/12/31";
+                    Click(dlg, "_btnRetireve");
+                    var h = PageHost.Field<FlexGrid>(dlg, "_flexH");
+                    Assert.Equal("IS2026120000", h[1, "ISU_NB_ORG"].ToString());
+                    h.UserCheck(1, "S");
+                    h.UserCheck(3, "S");                         // IS2026120002/1
+                    PageHost.Field<FlexGrid>(dlg, "_flexD").UserEdit(1, "REWORK_YN", "0");
+                    Click(dlg, "_btnApply");
+                    return dlg.DialogResult;
+                };
+                host.Page.RunCustom(host.Field<ButtonVS>("btnISU"));
+
+                Assert.Equal("총 0 건의 항목이 적용되었습니다.", IMFrame.Shown.Last());
+                Assert.Empty(PageHost.Table("LPRODUCTION").Select("CUST_NB IN ('IS2026120000','IS2026120002')"));
+            }
+        }
+
+        [Fact]
         public void IssueApplyIsRefusedBeforeASearchAndOnASavedResult()
         {
             using (var host = new PageHost("N5490"))
@@ -151,6 +182,42 @@ namespace MFB0015.Tests
                         .Select(i => string.Join("|", host.D[i, "CITEM_CD"], host.D[i, "USE_QT"], host.D[i, "LOT_NB"], host.D[i, "BASELOC_CD"], host.D[i, "LOC_CD"]));
                     Assert.Equal(new[] { "RM3001|80|L2612-002|1010|1011", "RM3002|5||1010|1011" }, lines);
                 }
+            }
+        }
+
+        [Fact]
+        public void BulkEntryFromTheBlankEntryLineSavesEveryLine()
+        {
+            using (var host = Open("1110", "1111"))
+            {
+                var docs = new[] { "PR2026120004", "PR2026120005" };
+                foreach (string doc in docs)
+                {
+                    int r = PageHost.RowOf(host.H, "DOC_CD", doc);
+                    host.H.UserMoveTo(r, "S");
+                    host.H.UserCheck(r, "S");
+                }
+                host.H.UserMoveTo(host.H.RowCount, "DOC_DT");     // back on the blank entry line: no detail rows
+                PageDialog.Script = dlg =>
+                {
+                    var d = PageHost.Field<FlexGrid>(dlg, "_flexD");
+                    HelpScript.Pick = Pick("ITEM_CD IN ('RM3002','SM4001')");
+                    d.UserHelp(1, "CITEM_CD");
+                    d.UserEdit(1, "USE_QT", 3);
+                    d.UserEdit(2, "USE_QT", 4);
+                    HelpScript.Pick = Pick("CODE='1010'");
+                    d.UserHelp(1, "BASELOC_NM");
+                    HelpScript.Pick = Pick("CODE='1011'");
+                    d.UserHelp(1, "LOC_NM");
+                    d.UserMoveTo(2, "USE_QT");                   // leaving LOC_NM fills row 2's location
+                    Click(dlg, "_btnOK");
+                    return dlg.DialogResult;
+                };
+                host.Page.RunCustom(host.Field<ButtonVS>("btnBulkInset"));
+
+                Assert.Equal("자재 일괄 등록되었습니다.", IMFrame.Shown.Last());
+                foreach (string doc in docs)
+                    Assert.Equal(new[] { "RM3002", "SM4001" }, PageHost.Table("LPRODUCTION_D").Select("DOC_CD = '" + doc + "' AND CITEM_CD IN ('RM3002','SM4001')", "CITEM_CD").Select(r => r["CITEM_CD"].ToString()));
             }
         }
     }
