@@ -30,6 +30,16 @@ namespace MFB0015.Tests
             return host;
         }
 
+        /// <summary>Searches the issue dialog over the seed's month; returns its issue list.</summary>
+        static FlexGrid SearchIssues(object dlg)
+        {
+            var period = PageHost.Field<L_Date_Date>(dlg, "oCond_ISU_DT");
+            period.AControl.Text = "2026/12/01";
+            period.BControl.Text = "2026/12/31";
+            Click(dlg, "_btnRetireve");
+            return PageHost.Field<FlexGrid>(dlg, "_flexH");
+        }
+
         static Func<DataTable, DataRow[]> Pick(string filter)
         {
             return rows => rows.Select(filter);
@@ -43,11 +53,7 @@ namespace MFB0015.Tests
                 string footer = null;
                 PageDialog.Script = dlg =>
                 {
-                    var period = PageHost.Field<L_Date_Date>(dlg, "oCond_ISU_DT");
-                    period.AControl.Text = "2026/12/01";
-                    period.BControl.Text = "2026/12/31";
-                    Click(dlg, "_btnRetireve");
-                    var h = PageHost.Field<FlexGrid>(dlg, "_flexH");
+                    var h = SearchIssues(dlg);
                     var d = PageHost.Field<FlexGrid>(dlg, "_flexD");
                     Assert.Equal(2, h.RowCount);                 // IS..01/1 and IS..02/1 (01/2 is used)
                     h.UserCheck(1, "S");
@@ -95,11 +101,7 @@ namespace MFB0015.Tests
                 PageHost.Table("ISU").Rows.Add(lotless);
                 PageDialog.Script = dlg =>
                 {
-                    var period = PageHost.Field<L_Date_Date>(dlg, "oCond_ISU_DT");
-                    period.AControl.Text = "2026/12/01";
-                    period.BControl.Text = "2026/12/31";
-                    Click(dlg, "_btnRetireve");
-                    var h = PageHost.Field<FlexGrid>(dlg, "_flexH");
+                    var h = SearchIssues(dlg);
                     Assert.Equal("IS2026120000", h[1, "ISU_NB_ORG"].ToString());
                     h.UserCheck(1, "S");
                     h.UserCheck(3, "S");                         // IS2026120002/1
