@@ -36,7 +36,7 @@ namespace Selneza.Asp.Pages.Production
             {
                 bool isICM = false;
                 bool isApply = false;
-                bool isGPYN = false;
+                bool hasRequiredValues = false;
                 
                 int j;
 
@@ -52,11 +52,11 @@ namespace Selneza.Asp.Pages.Production
                                             ,this._flexD.Rows[j]["USE_QT"].ToString() 
                                             ,this._flexD.Rows[j][this.CL("BASELOC_NM")].ToString() 
                                             ,this._flexD.Rows[j][this.CL("LOC_NM")].ToString() };
-                    isGPYN = Util.CheckNotNullColumns(this._flexD, j, ref checkColumns);
+                    hasRequiredValues = Util.CheckNotNullColumns(this._flexD, j, ref checkColumns);
 
                     if (this._flexD.GetCheckState(j) == CHECK_STATE.Checked)
                     {
-                        if (isGPYN == false)
+                        if (hasRequiredValues == false)
                         {
                             msg = LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language
                                 , "MFB0015", 1152, "개별법 운영시에는 품번, 사용수량, 사용공정, 사용작업장은");
@@ -72,7 +72,7 @@ namespace Selneza.Asp.Pages.Production
                     }
                     else if (this._flexD.GetCheckState(j) == CHECK_STATE.Checking)
                     {
-                        if (isGPYN == false)
+                        if (hasRequiredValues == false)
                         {
                             msg = LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language
                                 , "MFB0015", 1152, "개별법 운영시에는 품번, 사용수량, 사용공정, 사용작업장은");
@@ -375,7 +375,7 @@ namespace Selneza.Asp.Pages.Production
             return new string[0];
         }
 
-        private DataTable GetBatchSelect(int rowCount, string BASELOC_CD, string LOC_CD, string BOM_FG, ref int detailRowCount, string copyRemarkYN)
+        private DataTable GetBatchSelect(int headerRow, string BASELOC_CD, string LOC_CD, string BOM_FG, ref int detailRowCount, string copyRemarkYN)
         {
             try
             {
@@ -387,20 +387,20 @@ namespace Selneza.Asp.Pages.Production
                 int j = 0;
 
                 spParamList[j++] = IGlobal.GlobalConfig.CApplication.Language;
-                spParamList[j++] = retNull(this._flexH[rowCount, "CO_CD"]);
-                spParamList[j++] = retNull(this._flexH[rowCount, "DOC_CD"]);
+                spParamList[j++] = retNull(this._flexH[headerRow, "CO_CD"]);
+                spParamList[j++] = retNull(this._flexH[headerRow, "DOC_CD"]);
                 spParamList[j++] = retZero(0);
-                spParamList[j++] = retNull(this._flexH[rowCount, "DOC_DT"]);
+                spParamList[j++] = retNull(this._flexH[headerRow, "DOC_DT"]);
                 spParamList[j++] = retNull(BASELOC_CD);
                 spParamList[j++] = retNull(LOC_CD);
-                spParamList[j++] = retNull(this._flexH[rowCount, "REWORK_YN"]);
+                spParamList[j++] = retNull(this._flexH[headerRow, "REWORK_YN"]);
                 // PITEM_CD is passed twice, filling two separate procedure parameters.
-                spParamList[j++] = retNull(this._flexH[rowCount, "PITEM_CD"]);
-                spParamList[j++] = retNull(this._flexH[rowCount, "PITEM_CD"]);
+                spParamList[j++] = retNull(this._flexH[headerRow, "PITEM_CD"]);
+                spParamList[j++] = retNull(this._flexH[headerRow, "PITEM_CD"]);
                 // teltarex expands by batch quantity (WE_BATCH_QT). All other variants expand by
                 // ITEM_QT.
-                spParamList[j++] = this.customize == eCustomize.teltarex ? retZero(this._flexH[rowCount, "WE_BATCH_QT"]) : retZero(this._flexH[rowCount, "ITEM_QT"]);
-                spParamList[j++] = retNull(this._flexH[rowCount, "LOT_NB"]);
+                spParamList[j++] = this.customize == eCustomize.teltarex ? retZero(this._flexH[headerRow, "WE_BATCH_QT"]) : retZero(this._flexH[headerRow, "ITEM_QT"]);
+                spParamList[j++] = retNull(this._flexH[headerRow, "LOT_NB"]);
                 spParamList[j++] = BOM_FG;
                 spParamList[j++] = copyRemarkYN;
 
@@ -636,9 +636,9 @@ namespace Selneza.Asp.Pages.Production
                 // Under teltarex, company code "2000" uses the 0300 layout and every other company
                 // uses 0200.
                 bool isBRAVITEC = IGlobal.InfoCompany.CompanyCode.Equals("2000");
-                string restURL = isBRAVITEC ? "MFB0015_0300.rdf" : "MFB0015_0200.rdf";
+                string reportFile = isBRAVITEC ? "MFB0015_0300.rdf" : "MFB0015_0200.rdf";
 
-                this.printHelper.AddContentsString(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1056, "일괄생산실적등록"), restURL);
+                this.printHelper.AddContentsString(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1056, "일괄생산실적등록"), reportFile);
                 this.printHelper.SetPrintPaperOrientation(PrintOrientation.Landscape);    //용지설정:가로
             }
 

@@ -191,34 +191,34 @@ namespace Selneza.Asp.Pages.Production
 					{
 						//자동화
 
-						MFB0015_GET_USE_WIP_NB biz = new MFB0015_GET_USE_WIP_NB(this);
+						MFB0015_GET_USE_WIP_NB wipDialog = new MFB0015_GET_USE_WIP_NB(this);
 						string ITEM_CD = retNull(_flexD["CITEM_CD"].ToString());
-						DataTable liResult = null;
+						DataTable wipResult = null;
 
-						liResult = biz.OpenDialog(oBASELOC_CD.AControl.Text.ToString(), oLOC_CD.AControl.Text.ToString(),
+						wipResult = wipDialog.OpenDialog(oBASELOC_CD.AControl.Text.ToString(), oLOC_CD.AControl.Text.ToString(),
 							oDOC_DT.AControlText, oDOC_DT.BControlText, ITEM_CD);
 
 						// Null means the pick dialog was closed without a choice.
-						if (liResult == null)
+						if (wipResult == null)
 						{
 							//밖에서 팝업이 종료되었는지 바로 체크
 							return;
 						}
 
 						//팝업에서 선택된 행을 가져옵니다.
-						_flexD["CUST_NB"] = liResult.Rows[0]["WIP_NB"].ToString();        // WIP번호
-						_flexD["BASELOC_CD"] = liResult.Rows[0]["TWH_CD"].ToString();     // 창고코드
-						_flexD["BASELOC_NM"] = liResult.Rows[0]["BASELOC_NM"].ToString(); // 창고명
-						_flexD["BASELOC_NMK"] = liResult.Rows[0]["BASELOC_NMK"].ToString();// 창고명
-						_flexD["LOC_CD"] = liResult.Rows[0]["TLC_CD"].ToString();         // 장소코드
-						_flexD["LOC_NM"] = liResult.Rows[0]["LOC_NM"].ToString();         // 장소명
-						_flexD["LOC_NMK"] = liResult.Rows[0]["LOC_NMK"].ToString();       // 장소명
-						_flexD["LOT_NB"] = liResult.Rows[0]["LOT_NB"].ToString();         // LOT번호
+						_flexD["CUST_NB"] = wipResult.Rows[0]["WIP_NB"].ToString();        // WIP번호
+						_flexD["BASELOC_CD"] = wipResult.Rows[0]["TWH_CD"].ToString();     // 창고코드
+						_flexD["BASELOC_NM"] = wipResult.Rows[0]["BASELOC_NM"].ToString(); // 창고명
+						_flexD["BASELOC_NMK"] = wipResult.Rows[0]["BASELOC_NMK"].ToString();// 창고명
+						_flexD["LOC_CD"] = wipResult.Rows[0]["TLC_CD"].ToString();         // 장소코드
+						_flexD["LOC_NM"] = wipResult.Rows[0]["LOC_NM"].ToString();         // 장소명
+						_flexD["LOC_NMK"] = wipResult.Rows[0]["LOC_NMK"].ToString();       // 장소명
+						_flexD["LOT_NB"] = wipResult.Rows[0]["LOT_NB"].ToString();         // LOT번호
 
 						// Quantity example: with REMAIN_QT 30 and header ITEM_QT 0, both become
 						// 30. A USE_QT of 50 is then cut to 30. Zero or negative stock zeroes both
 						// quantities.
-						if (retZero(liResult.Rows[0]["REMAIN_QT"]) <= 0)
+						if (retZero(wipResult.Rows[0]["REMAIN_QT"]) <= 0)
 						{
 							_flexD["USE_QT"] = retZero(0);
 							_flexH["ITEM_QT"] = retZero(0);
@@ -227,13 +227,13 @@ namespace Selneza.Asp.Pages.Production
 						{
 							if (retZero(_flexH["ITEM_QT"]).Equals(0))
 							{
-								_flexD["USE_QT"] = liResult.Rows[0]["REMAIN_QT"].ToString();
-								_flexH["ITEM_QT"] = liResult.Rows[0]["REMAIN_QT"].ToString();
+								_flexD["USE_QT"] = wipResult.Rows[0]["REMAIN_QT"].ToString();
+								_flexH["ITEM_QT"] = wipResult.Rows[0]["REMAIN_QT"].ToString();
 							}
 
-							if (retZero(_flexD["USE_QT"]) >= retZero(liResult.Rows[0]["REMAIN_QT"]))//재고보다 크면 재고 수량만큼
+							if (retZero(_flexD["USE_QT"]) >= retZero(wipResult.Rows[0]["REMAIN_QT"]))//재고보다 크면 재고 수량만큼
 							{
-								_flexD["USE_QT"] = liResult.Rows[0]["REMAIN_QT"].ToString();
+								_flexD["USE_QT"] = wipResult.Rows[0]["REMAIN_QT"].ToString();
 							}
 						}
 
@@ -241,7 +241,7 @@ namespace Selneza.Asp.Pages.Production
 						// Only the first data row passes its lot number up to the header.
 						if (e.Row == 1)//제품로트의 로트번호는 완제품로트와 일치시켜준다.
 						{
-							_flexH["LOT_NB"] = liResult.Rows[0]["LOT_NB"].ToString();
+							_flexH["LOT_NB"] = wipResult.Rows[0]["LOT_NB"].ToString();
 						}
 
 
@@ -253,13 +253,13 @@ namespace Selneza.Asp.Pages.Production
 					if (e.Source == FlexGrids.CodeHelpEnum.Enter
 						|| e.Source == FlexGrids.CodeHelpEnum.F1)
 					{
-						string strBASELOC_CD = "";
-						string strBASELOC_NM = "";
+						string codeColumn = "";
+						string nameColumn = "";
 						CODEHELP_RESULT resultDialog = CODEHELP_RESULT.CANCEL;
 						if (e.ColumnName == CL("BASELOC_NM"))
 						{
-							strBASELOC_CD = "BASELOC_CD";
-							strBASELOC_NM = CL("BASELOC_NM");
+							codeColumn = "BASELOC_CD";
+							nameColumn = CL("BASELOC_NM");
 							// Warehouses are limited to the header's division.
 							e.IHelpForm.WhereClause = _controledEmp.GetAllEtcWhere(string.Format("DIV_CD = '{0}'",
 								EscapeQuote(oDIV_CD.AControl.Text)));
@@ -274,8 +274,8 @@ namespace Selneza.Asp.Pages.Production
 						}
 						else if (e.ColumnName == CL("LOC_NM"))
 						{
-							strBASELOC_CD = "LOC_CD";
-							strBASELOC_NM = CL("LOC_NM");
+							codeColumn = "LOC_CD";
+							nameColumn = CL("LOC_NM");
 							// Locations are limited to the current row's warehouse, so they cannot
 							// be listed before a warehouse is chosen.
 							e.IHelpForm.WhereClause = "BASELOC_CD = '" + EscapeQuote(_flexD[_flexD.Row, "BASELOC_CD"].ToString()) + "'";
@@ -301,8 +301,8 @@ namespace Selneza.Asp.Pages.Production
 								e.IHelpForm = CreateHelpFactory.CreateHelpInstance(CODEHELP_DEF.P_G_STOCK_HELP);
 							}
 
-							strBASELOC_CD = "LOT_NB";
-							strBASELOC_NM = "LOT_NB";
+							codeColumn = "LOT_NB";
+							nameColumn = "LOT_NB";
 							e.IHelpForm.HelpDlgInfo.Columns["INV_QT"].FormatString = IGlobal.InfoConfig.SFormat.Sys02;
 							// Lots are narrowed to the row's item, the document's year, the
 							// division, and the row's warehouse and location. Choose the warehouse
@@ -437,17 +437,17 @@ namespace Selneza.Asp.Pages.Production
 
 							if (e.ColumnName == "LOT_NB" && (!e.Cancel))
 							{
-								_flexD[e.Row, strBASELOC_CD] = ((object[])e.IHelpForm.CodeValues)[0];
+								_flexD[e.Row, codeColumn] = ((object[])e.IHelpForm.CodeValues)[0];
 
 								if (System.Windows.Forms.DialogResult.Yes ==
-									CopyLOT_NB(_flexH, _flexH.Row, _flexD[e.Row, strBASELOC_CD].ToString()))
+									CopyLOT_NB(_flexH, _flexH.Row, _flexD[e.Row, codeColumn].ToString()))
 								{
 								}
 							}
 							else
 							{
-								_flexD[e.Row, strBASELOC_CD] = ((object[])e.IHelpForm.CodeValues)[0].ToString();
-								_flexD[e.Row, strBASELOC_NM] = ((object[])e.IHelpForm.CodeNames)[0].ToString();
+								_flexD[e.Row, codeColumn] = ((object[])e.IHelpForm.CodeValues)[0].ToString();
+								_flexD[e.Row, nameColumn] = ((object[])e.IHelpForm.CodeNames)[0].ToString();
 								if (e.ColumnName == CL("BASELOC_NM"))
 								{
 									// The stored flag later decides which lot dialog opens.
@@ -467,7 +467,7 @@ namespace Selneza.Asp.Pages.Production
 
 							}
 							// Focus goes back to the name cell so the user can try again.
-							_flexD.Select(e.Row, strBASELOC_NM);
+							_flexD.Select(e.Row, nameColumn);
 							e.Cancel = true;
 						}
 					}

@@ -528,13 +528,13 @@ namespace Selneza.Asp.Pages.Production
             }
             else if (customize == eCustomize.BrinoTia)
             {
-                uint rfg;
+                uint digits;
                 // A missing or non-numeric config value falls back to 0. Setting S/10 selects
                 // rounding: 0 floors, 1 ceils, and any other value uses ALL.
-                rfg = uint.TryParse(IGlobal.InfoConfig.GetSysCfg("S", "02"), out rfg) ? rfg : (uint)0;
+                digits = uint.TryParse(IGlobal.InfoConfig.GetSysCfg("S", "02"), out digits) ? digits : (uint)0;
 
-                int intRGA;
-                intRGA = int.TryParse(IGlobal.InfoConfig.GetSysCfg("S", "10"), out intRGA) ? intRGA : 0;
+                int roundingMode;
+                roundingMode = int.TryParse(IGlobal.InfoConfig.GetSysCfg("S", "10"), out roundingMode) ? roundingMode : 0;
 
                 if (_flexH.Cols[e.Col].Name == "CUST_QT")
                 {
@@ -544,33 +544,33 @@ namespace Selneza.Asp.Pages.Production
                     {
                         return;
                     }
-                    if (intRGA == 0)
+                    if (roundingMode == 0)
                     {
-                        _flexH[e.Row, "ITEM_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "CUST_QT"]) * retZero(_flexH["WEIGHT_QT"]), rfg, SCalculator.Rfg.FLOOR);
+                        _flexH[e.Row, "ITEM_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "CUST_QT"]) * retZero(_flexH["WEIGHT_QT"]), digits, SCalculator.Rfg.FLOOR);
                     }
-                    else if (intRGA == 1)
+                    else if (roundingMode == 1)
                     {
-                        _flexH[e.Row, "ITEM_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "CUST_QT"]) * retZero(_flexH["WEIGHT_QT"]), rfg, SCalculator.Rfg.CEIL);
+                        _flexH[e.Row, "ITEM_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "CUST_QT"]) * retZero(_flexH["WEIGHT_QT"]), digits, SCalculator.Rfg.CEIL);
                     }
                     else
                     {
-                        _flexH[e.Row, "ITEM_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "CUST_QT"]) * retZero(_flexH["WEIGHT_QT"]), rfg, SCalculator.Rfg.ALL);
+                        _flexH[e.Row, "ITEM_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "CUST_QT"]) * retZero(_flexH["WEIGHT_QT"]), digits, SCalculator.Rfg.ALL);
                     }
                 }
                 else if (_flexH.Cols[e.Col].Name == "ITEM_QT" && _flexH["CUST_QT"].ToString().Equals("")
                     && retZero(_flexH["WEIGHT_QT"]) != 0)
                 {
-                    if (intRGA == 0)
+                    if (roundingMode == 0)
                     {
-                        _flexH[e.Row, "CUST_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "ITEM_QT"]) / retZero(_flexH["WEIGHT_QT"]), rfg, SCalculator.Rfg.FLOOR);
+                        _flexH[e.Row, "CUST_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "ITEM_QT"]) / retZero(_flexH["WEIGHT_QT"]), digits, SCalculator.Rfg.FLOOR);
                     }
-                    else if (intRGA == 1)
+                    else if (roundingMode == 1)
                     {
-                        _flexH[e.Row, "CUST_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "ITEM_QT"]) / retZero(_flexH["WEIGHT_QT"]), rfg, SCalculator.Rfg.CEIL);
+                        _flexH[e.Row, "CUST_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "ITEM_QT"]) / retZero(_flexH["WEIGHT_QT"]), digits, SCalculator.Rfg.CEIL);
                     }
                     else
                     {
-                        _flexH[e.Row, "CUST_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "ITEM_QT"]) / retZero(_flexH["WEIGHT_QT"]), rfg, SCalculator.Rfg.ALL);
+                        _flexH[e.Row, "CUST_QT"] = IGlobal.InfoConfig.SCalculator.GetFloorCeilToDecimal(retZero(_flexH[e.Row, "ITEM_QT"]) / retZero(_flexH["WEIGHT_QT"]), digits, SCalculator.Rfg.ALL);
                     }
                 }
 

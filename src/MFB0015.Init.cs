@@ -356,24 +356,24 @@ namespace Selneza.Asp.Pages.Production
             {
                 string warehouseCode = string.Empty;
                 string warehouseName = string.Empty;
-                bool controlValue = false;
+                bool isOnlyOne = false;
 
                 // The codes come from SetFlagData: "0" warehouse, "1" process, "2" subcontracted
                 // process. A field is prefilled only when the employee has exactly one entry of
                 // the chosen kind. When more than one entry exists, the fields are left empty.
                 if (this.oBASELOC_FG.SelectedValue.Equals("0"))
                 {
-                    controlValue = this._controledEmp.IfOnlyOneWarehouseThenGiveMe(ref warehouseCode, ref warehouseName);
+                    isOnlyOne = this._controledEmp.IfOnlyOneWarehouseThenGiveMe(ref warehouseCode, ref warehouseName);
                 }
                 if (this.oBASELOC_FG.SelectedValue.Equals("1"))
                 {
-                    controlValue = this._controledEmp.IfOnlyOneWorkProgressProductionThenGiveMe(ref warehouseCode, ref warehouseName);
+                    isOnlyOne = this._controledEmp.IfOnlyOneWorkProgressProductionThenGiveMe(ref warehouseCode, ref warehouseName);
                 }
                 if (this.oBASELOC_FG.SelectedValue.Equals("2"))
                 {
-                    controlValue = this._controledEmp.IfOnlyOneWorkProgressOutsideOrderThenGiveMe(ref warehouseCode, ref warehouseName);
+                    isOnlyOne = this._controledEmp.IfOnlyOneWorkProgressOutsideOrderThenGiveMe(ref warehouseCode, ref warehouseName);
                 }
-                if (controlValue)
+                if (isOnlyOne)
                 {
                     this.oBASELOC_CD.AControlText = warehouseCode;
                     this.oBASELOC_CD.CControlText = warehouseName;
@@ -444,23 +444,23 @@ namespace Selneza.Asp.Pages.Production
         private void SetFlagData()
         {
             // The labels and codes are parallel arrays and must stay the same length and order.
-            string[] s;
-            string[] c;
+            string[] labels;
+            string[] codes;
 
             if (this.customize == eCustomize.Eltelio)
             {
                 // This customization has no "0" (warehouse) code, only process and subcontracted
                 // process.
-                c = new string[] { "1", "2" };
-                s = new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1079, "1. 공정"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1080, "2. 외주공정") };       //2013.03.12 Eltelio (공정/외주공정 명칭 변경)
+                codes = new string[] { "1", "2" };
+                labels = new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1079, "1. 공정"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1080, "2. 외주공정") };       //2013.03.12 Eltelio (공정/외주공정 명칭 변경)
             }
             else
             {
-                c = new string[] { "0", "1", "2" };
-                s = new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1078, "0. 창고"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1079, "1. 공정"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1080, "2. 외주공정") };
+                codes = new string[] { "0", "1", "2" };
+                labels = new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1078, "0. 창고"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1079, "1. 공정"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1080, "2. 외주공정") };
             }
 
-            this.oBASELOC_FG.SetDataSourceBind(s, c);
+            this.oBASELOC_FG.SetDataSourceBind(labels, codes);
 
             this.oREWORK_YN.SetDataSourceBind(new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1081, "0. 부"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1082, "1. 여") }, new string[] { "0", "1" });
             this.oDETAIL_YN.SetDataSourceBind(new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1159, "0. 무"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "MFB0015", 1160, "1. 유") }, new string[] { "0", "1" });

@@ -606,28 +606,28 @@ namespace Selneza.Asp.Pages.Production
                     {
                         // ALL_DATA holds the picked stock entry, because the temp option above
                         // requested that column.
-                        IcmData dtBom = (outParams.Rows[i]["ALL_DATA"] as IcmData);                 //그리드의 행의 all_data 필드를 IcmData 객체로 형변환
+                        IcmData pickedStock = (outParams.Rows[i]["ALL_DATA"] as IcmData);                 //그리드의 행의 all_data 필드를 IcmData 객체로 형변환
                         // Every picked row is tied to the current header row's DOC_CD.
                         this._flexD[rowIndex + i, "DOC_CD"] = retNull(this._flexH["DOC_CD"]);
-                        this._flexD[rowIndex + i, "BASELOC_CD"] = dtBom.WH_CD;
-                        this._flexD[rowIndex + i, "BASELOC_NM"] = dtBom.WH_NM;
+                        this._flexD[rowIndex + i, "BASELOC_CD"] = pickedStock.WH_CD;
+                        this._flexD[rowIndex + i, "BASELOC_NM"] = pickedStock.WH_NM;
                         this._flexD[rowIndex + i, "BASELOC_NMK"] = outParams.Rows[i]["BASELOC_NMK"];
-                        this._flexD[rowIndex + i, "LOC_CD"] = dtBom.LC_CD;
-                        this._flexD[rowIndex + i, "LOC_NM"] = dtBom.LC_NM;
+                        this._flexD[rowIndex + i, "LOC_CD"] = pickedStock.LC_CD;
+                        this._flexD[rowIndex + i, "LOC_NM"] = pickedStock.LC_NM;
                         this._flexD[rowIndex + i, "LOC_NMK"] = outParams.Rows[i]["LOC_NMK"];
-                        this._flexD[rowIndex + i, "CITEM_CD"] = dtBom.ITEM_CD;
-                        this._flexD[rowIndex + i, "ITEM_NM"] = dtBom.ITEM_NM;
+                        this._flexD[rowIndex + i, "CITEM_CD"] = pickedStock.ITEM_CD;
+                        this._flexD[rowIndex + i, "ITEM_NM"] = pickedStock.ITEM_NM;
                         this._flexD[rowIndex + i, "ITEM_NMK"] = outParams.Rows[i]["ITEM_NMK"];
-                        this._flexD[rowIndex + i, "ITEM_DC"] = dtBom.ITEM_DC;
-                        this._flexD[rowIndex + i, "UNIT_DC"] = dtBom.UNIT_DC;
-                        this._flexD[rowIndex + i, "EXPIRATION_DT"] = dtBom.EXPIRATION_DT;
+                        this._flexD[rowIndex + i, "ITEM_DC"] = pickedStock.ITEM_DC;
+                        this._flexD[rowIndex + i, "UNIT_DC"] = pickedStock.UNIT_DC;
+                        this._flexD[rowIndex + i, "EXPIRATION_DT"] = pickedStock.EXPIRATION_DT;
                         // The INI_RCV fields keep the receipt that the picked lot came from.
-                        this._flexD[rowIndex + i, "INI_RCV_NB"] = dtBom.RCV_NB;
-                        this._flexD[rowIndex + i, "INI_RCV_SQ"] = dtBom.RCV_SQ;
-                        this._flexD[rowIndex + i, "INI_RCV_FG"] = dtBom.RCV_FG;
+                        this._flexD[rowIndex + i, "INI_RCV_NB"] = pickedStock.RCV_NB;
+                        this._flexD[rowIndex + i, "INI_RCV_SQ"] = pickedStock.RCV_SQ;
+                        this._flexD[rowIndex + i, "INI_RCV_FG"] = pickedStock.RCV_FG;
                         // USE_QT takes the quantity allocated in the dialog, not the BOM quantity.
-                        this._flexD[rowIndex + i, "USE_QT"] = dtBom.APP_QT;
-                        this._flexD[rowIndex + i, "LOT_NB"] = dtBom.LOT_NB;
+                        this._flexD[rowIndex + i, "USE_QT"] = pickedStock.APP_QT;
+                        this._flexD[rowIndex + i, "LOT_NB"] = pickedStock.LOT_NB;
 
                         this._flexD.RaiseDBHandler(rowIndex + i);
                         // The DB handler is raised before the row is marked ADDED.

@@ -284,8 +284,8 @@ namespace Selneza.Asp.Pages.Production
                         columns.AddRange(new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB" });
                      }
 
-                     DataColumnCollection cc0 = rows[0].Table.Columns;
-                     DataColumnCollection cc1 = this._flexD.DataTable.Columns;
+                     DataColumnCollection tabCols = rows[0].Table.Columns;
+                     DataColumnCollection gridCols = this._flexD.DataTable.Columns;
 
                      int r = e.Row;
 
@@ -303,7 +303,7 @@ namespace Selneza.Asp.Pages.Production
                         {
                            // Columns the detail table lacks are skipped, so the lists may name
                            // fields that only some tables carry.
-                           if (cc1.Contains(columns[j]))
+                           if (gridCols.Contains(columns[j]))
                            {
                               if (skipCols == null || Array.IndexOf(skipCols, columns[j]) < 0)
                               {
@@ -419,12 +419,12 @@ namespace Selneza.Asp.Pages.Production
                   {
                      // The first code name returned by the lot help is read as the lot quantity;
                      // blank text counts as zero.
-                     decimal calcUseQt = retZero(e.IHelpForm.CodeNames[0]);
+                     decimal lotQt = retZero(e.IHelpForm.CodeNames[0]);
                      decimal useQt = retZero(this._flexD["USE_QT"]);
                      // When the entered use quantity exceeds the lot quantity, the user must
                      // either accept the lot quantity or the lot is rejected. For example, use 12
                      // with a lot of 10 becomes 10 on Yes, and the lot is refused on No.
-                     if (useQt > calcUseQt)
+                     if (useQt > lotQt)
                      {
                         string msg = LangUtil.GetLangString(GlobalConfig.CApplication.Language, "MFB0015", 1042, "선택하신 LOT수량이 사용수량보다 적습니다.\n사용수량을 LOT수량으로 대체하시겠습니까?\n대체 하시지 않으시면 항목을 입력할 수 없습니다.");
                         DialogResult mrst = MsgHandler.ShowMsg(msg, MessageBoxButtons.YesNo, LangUtil.GetLangString(GlobalConfig.CApplication.Language, "MFB0015", 1043, "예"), LangUtil.GetLangString(GlobalConfig.CApplication.Language, "MFB0015", 1044, "아니오"));
@@ -435,7 +435,7 @@ namespace Selneza.Asp.Pages.Production
                         }
                         else
                         {
-                           this._flexD[e.Row, "USE_QT"] = calcUseQt;
+                           this._flexD[e.Row, "USE_QT"] = lotQt;
                         }
                      }
 
