@@ -121,9 +121,7 @@ namespace Selneza.Asp.Pages.Production
                     // false.
                     if (DialogResult.Yes == dr)
                     {
-                        bool isICM_CHECK = apply_ICM(this._flexD.GetDataTable(CHECK_STATE.Checked));
-
-                        if (isICM_CHECK == false) return false;
+                        if (!apply_ICM(this._flexD.GetDataTable(CHECK_STATE.Checked))) return false;
 
                         result = true;
                     }
@@ -216,7 +214,7 @@ namespace Selneza.Asp.Pages.Production
 
                     int detailRowCount = 0;
                     //제일 중요한 디테일 정보를 가져온다.
-                    DataTable detailDataTable = GetBatchSelect(i, param["BASELOC_CD"], param["LOC_CD"], sbom_fg, ref detailRowCount, param["BOM_REMARK_DC_COPY"].ToString());
+                    DataTable detailDataTable = GetBatchSelect(i, param["BASELOC_CD"], param["LOC_CD"], sbom_fg, ref detailRowCount, param["BOM_REMARK_DC_COPY"]);
 
                     // A header row with no BOM result is collected in noBomList and skipped. It
                     // does not stop the other rows.
@@ -404,8 +402,7 @@ namespace Selneza.Asp.Pages.Production
                 spParamList[j++] = BOM_FG;
                 spParamList[j++] = copyRemarkYN;
 
-                DataTable returnValue = (DataTable)IGlobal.IMFrame.Invoke("USP_MFB0015_BATCH_SELECT_D", spParamList);
-                return returnValue;
+                return (DataTable)IGlobal.IMFrame.Invoke("USP_MFB0015_BATCH_SELECT_D", spParamList);
             }
 
             catch (Exception e)

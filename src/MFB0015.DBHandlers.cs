@@ -206,10 +206,9 @@ namespace Selneza.Asp.Pages.Production
 
                 // The error is shown first. Only a SqlException numbered 60001 also reloads the
                 // list; every other failure leaves the grid as it is.
-                if (errR is SqlException)
+                if (errR is SqlException sqlError)
                 {
-                    SqlException SQLerrR = (SqlException)errR;
-                    if (SQLerrR.Number == 60001) // DATA 충돌시(CD,SEQ 체크) 재조회
+                    if (sqlError.Number == 60001) // DATA 충돌시(CD,SEQ 체크) 재조회
                     {
                         SelectList();
                     }

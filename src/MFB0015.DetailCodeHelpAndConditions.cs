@@ -32,7 +32,7 @@ namespace Selneza.Asp.Pages.Production
 			try
 			{
 				string whereClause = "";
-				if (e.ColumnName.ToString() == "CITEM_CD")
+				if (e.ColumnName == "CITEM_CD")
 				{
 					bool isLastRow = _flexD.IsLastRow;
 
@@ -71,10 +71,8 @@ namespace Selneza.Asp.Pages.Production
 							// vals[k] names the column in the selected row to read. For a column
 							// inside emptyCols, vals[k] is written as it stands. LOT_NB is always
 							// in emptyCols, so a new item always clears the lot.
-							object[] params_str = new object[] { "ITEM_CD", CL("ITEM_NM"), CL("ITEM_DC"), "UNIT_DC", "LOT_FG", string.Empty, "ACCT_FG" };
-							List<object> vals = new List<object>(params_str);
-							string[] params_col = new string[] { "CITEM_CD", CL("ITEM_NM"), CL("ITEM_DC"), "UNIT_DC", "LOT_FG", "LOT_NB", "ACCT_FG" };
-							List<string> cols = new List<string>(params_col);
+							List<object> vals = new List<object>(new object[] { "ITEM_CD", CL("ITEM_NM"), CL("ITEM_DC"), "UNIT_DC", "LOT_FG", string.Empty, "ACCT_FG" });
+							List<string> cols = new List<string>(new string[] { "CITEM_CD", CL("ITEM_NM"), CL("ITEM_DC"), "UNIT_DC", "LOT_FG", "LOT_NB", "ACCT_FG" });
 							string[] emptyCols = isLastRow ? new string[] { "BASELOC_FG", "BASELOC_CD", CL("BASELOC_NM"), "LOC_CD", CL("LOC_NM"), "LOT_NB" } : new string[] { "LOT_NB" };
 
 							// On the last row, warehouse and location come from the row above
@@ -105,7 +103,7 @@ namespace Selneza.Asp.Pages.Production
 										if (emptyCols == null || Array.IndexOf<string>(emptyCols, cols[k]) < 0)
 										{
 											_flexD[start + i, cols[k]] = sitemHelp.SelectedDataRows[i][vals[k].ToString()];
-											if ((customize == eCustomize.teltarex) && (cols[k].ToString() == "WE_D_UM"))
+											if ((customize == eCustomize.teltarex) && (cols[k] == "WE_D_UM"))
 											{
 												SetWeDAm(start+i);
 											}
@@ -183,7 +181,7 @@ namespace Selneza.Asp.Pages.Production
 						e.Cancel = true;
 					}
 				}
-				else if (customize == eCustomize.EvneVan && e.ColumnName.ToString() == "CUST_NB")//버튼 자동화
+				else if (customize == eCustomize.EvneVan && e.ColumnName == "CUST_NB")//버튼 자동화
 				{
 					// The WIP pick runs only for ACCT_FG "2" or "4". For other accounts the cell
 					// does nothing. Only the first returned row is used.
@@ -193,9 +191,7 @@ namespace Selneza.Asp.Pages.Production
 
 						MFB0015_GET_USE_WIP_NB wipDialog = new MFB0015_GET_USE_WIP_NB(this);
 						string ITEM_CD = retNull(_flexD["CITEM_CD"].ToString());
-						DataTable wipResult = null;
-
-						wipResult = wipDialog.OpenDialog(oBASELOC_CD.AControl.Text.ToString(), oLOC_CD.AControl.Text.ToString(),
+						DataTable wipResult = wipDialog.OpenDialog(oBASELOC_CD.AControl.Text, oLOC_CD.AControl.Text,
 							oDOC_DT.AControlText, oDOC_DT.BControlText, ITEM_CD);
 
 						// Null means the pick dialog was closed without a choice.
@@ -247,7 +243,7 @@ namespace Selneza.Asp.Pages.Production
 
 					}
 				}
-				else if (customize != 0 || e.ColumnName.ToString() != "CUST_NB")
+				else if (customize != 0 || e.ColumnName != "CUST_NB")
 				{
 					//창고팝업
 					if (e.Source == FlexGrids.CodeHelpEnum.Enter
@@ -345,7 +341,7 @@ namespace Selneza.Asp.Pages.Production
 							{
 								// The lot dialog returns the lot's stock quantity in its first
 								// name slot, and the lot number in its first value slot.
-								decimal lotQty = retZero(((object[])e.IHelpForm.CodeNames)[0]);
+								decimal lotQty = retZero(e.IHelpForm.CodeNames[0]);
 								decimal useQty = retZero(_flexD["USE_QT"]);
 
 								// For these customers the lot's stock replaces the quantity
@@ -400,7 +396,7 @@ namespace Selneza.Asp.Pages.Production
 											}
 										}
 
-										_flexD[e.Row, "LOT_NB"] = ((object[])e.IHelpForm.CodeValues)[0];
+										_flexD[e.Row, "LOT_NB"] = e.IHelpForm.CodeValues[0];
 										_flexD[e.Row, "USE_QT"] = lotQty;
 
 										if (result == System.Windows.Forms.DialogResult.No)
@@ -437,7 +433,7 @@ namespace Selneza.Asp.Pages.Production
 
 							if (e.ColumnName == "LOT_NB" && (!e.Cancel))
 							{
-								_flexD[e.Row, codeColumn] = ((object[])e.IHelpForm.CodeValues)[0];
+								_flexD[e.Row, codeColumn] = e.IHelpForm.CodeValues[0];
 
 								if (System.Windows.Forms.DialogResult.Yes ==
 									CopyLOT_NB(_flexH, _flexH.Row, _flexD[e.Row, codeColumn].ToString()))
@@ -446,8 +442,8 @@ namespace Selneza.Asp.Pages.Production
 							}
 							else
 							{
-								_flexD[e.Row, codeColumn] = ((object[])e.IHelpForm.CodeValues)[0].ToString();
-								_flexD[e.Row, nameColumn] = ((object[])e.IHelpForm.CodeNames)[0].ToString();
+								_flexD[e.Row, codeColumn] = e.IHelpForm.CodeValues[0].ToString();
+								_flexD[e.Row, nameColumn] = e.IHelpForm.CodeNames[0].ToString();
 								if (e.ColumnName == CL("BASELOC_NM"))
 								{
 									// The stored flag later decides which lot dialog opens.

@@ -531,7 +531,7 @@ namespace Selneza.Asp.Pages.Production
                 uint digits;
                 // A missing or non-numeric config value falls back to 0. Setting S/10 selects
                 // rounding: 0 floors, 1 ceils, and any other value uses ALL.
-                digits = uint.TryParse(IGlobal.InfoConfig.GetSysCfg("S", "02"), out digits) ? digits : (uint)0;
+                digits = uint.TryParse(IGlobal.InfoConfig.GetSysCfg("S", "02"), out digits) ? digits : 0;
 
                 int roundingMode;
                 roundingMode = int.TryParse(IGlobal.InfoConfig.GetSysCfg("S", "10"), out roundingMode) ? roundingMode : 0;

@@ -134,7 +134,7 @@ namespace Selneza.Asp.Pages.Production
 										{
 											_flexH[curRowH + i, column[j]] = rows[i][newValue[j].ToString()];
 
-											if (customize == eCustomize.teltarex && column[j].ToString() == "WE_UM")
+											if (customize == eCustomize.teltarex && column[j] == "WE_UM")
 												SetWeAm(curRowH + i);
 										}
 										else
@@ -198,11 +198,11 @@ namespace Selneza.Asp.Pages.Production
 
 						if( customize == eCustomize.Eltelio )
 						{
-							e.IHelpForm.WhereClause = _controledEmp.GetWarehouseEtcWhere("DIV_CD = '" + ((L_Text)oDIV_CD).AControl.Text.Replace("'", "''") + "'" + " AND " + "BASELOC_FG = '0'");
+							e.IHelpForm.WhereClause = _controledEmp.GetWarehouseEtcWhere("DIV_CD = '" + oDIV_CD.AControl.Text.Replace("'", "''") + "'" + " AND " + "BASELOC_FG = '0'");
 						}
 						else
 						{
-							e.IHelpForm.WhereClause = _controledEmp.GetWorkProgressEtcWhere("DIV_CD = '" + ((L_Text)oDIV_CD).AControl.Text.Replace("'", "''") + "'" + " AND " + "BASELOC_FG IN ('1','2')");
+							e.IHelpForm.WhereClause = _controledEmp.GetWorkProgressEtcWhere("DIV_CD = '" + oDIV_CD.AControl.Text.Replace("'", "''") + "'" + " AND " + "BASELOC_FG IN ('1','2')");
 							Common.Prod.Util.SetBaselocDialogName(e.IHelpForm, "12");
 						}
 					}
@@ -257,7 +257,7 @@ namespace Selneza.Asp.Pages.Production
 						
 						string lotWhereClause = " ITEM_CD = '" + _flexH[e.Row, "PITEM_CD"].ToString().Replace("'", "''") + "' AND (LOT_NB IS NOT NULL AND LOT_NB <> '')";
 								lotWhereClause += " AND " + "P_YR = '" + _flexH["DOC_DT"].ToString().Substring(0, 4).Replace("'", "''") + "'";
-								lotWhereClause += " AND " + "DIV_CD = '" + ((L_Text)oDIV_CD).AControlText.Replace("'", "''") + "'";
+								lotWhereClause += " AND " + "DIV_CD = '" + oDIV_CD.AControlText.Replace("'", "''") + "'";
 								lotWhereClause += " AND " + "WH_CD = '" + _flexH[e.Row, "BASELOC_CD"].ToString().Replace("'", "''") + "'";
 								lotWhereClause += " AND " + "LC_CD = '" + _flexH[e.Row, "LOC_CD"].ToString().Replace("'", "''") + "'";
 

@@ -346,7 +346,7 @@ namespace Selneza.Asp.Pages.Production
             // button, any other value shows it.
             this.btnICM.Visible = (this.controlledCTR_CD_84 != 0);
 
-            ((Selneza.Asp.Windows.BpControls.L_Date)this.oDOC_DT).AControl.Text = IGlobal.IMFrame.Dt_MonthFirstDayShortString;
+            this.oDOC_DT.AControl.Text = IGlobal.IMFrame.Dt_MonthFirstDayShortString;
             this.oDOC_DT.BControl.Text = IGlobal.IMFrame.Dt_TodayShortString;
 
             new BPM_Functions().SetAuthorize(new System.Windows.Forms.Control[] { this.oDIV_CD, this.oDEPT_CD, this.oEMP_CD });

@@ -267,7 +267,7 @@ namespace Selneza.Asp.Pages.Production
                                     // The dialog's warehouse and location are used here, not the
                                     // screen's own fields.
                                     DataTable dt = GetBatchSelect(row, dlg.oBASELOC_CD.AControlText, dlg.oLOC_CD.AControlText, sbom_fg, ref output,
-                                        args["BOM_REMARK_DC_COPY"].ToString()); 
+                                        args["BOM_REMARK_DC_COPY"]); 
                                     // A result with no BOM rows is listed in nonBomList and gets
                                     // no detail.
                                     if (dt == null || dt.Rows.Count <= 0)
@@ -551,7 +551,7 @@ namespace Selneza.Asp.Pages.Production
                     return;
                 }
                 DataTable dt = GetBatchSelect(curRow, dlg.oBASELOC_CD.AControlText, dlg.oLOC_CD.AControlText, sbom_fg, ref output,
-                    args["BOM_REMARK_DC_COPY"].ToString());
+                    args["BOM_REMARK_DC_COPY"]);
 
                 // 전개 데이터 바로 셋팅
                 apply_ICM(dt);
@@ -578,9 +578,9 @@ namespace Selneza.Asp.Pages.Production
                         , new IcmHelpOption(IcmHelpOption.ParamType.cdItem, "USE_QT")
                         , new IcmHelpOption(IcmHelpOption.ParamType.cdWh, "BASELOC_CD")
                         , new IcmHelpOption(IcmHelpOption.ParamType.cdLoc, "LOC_CD")
-                        , new IcmHelpOption(IcmHelpOption.ParamType.docDt, ((object)_flexH["DOC_DT"]).ToString())
+                        , new IcmHelpOption(IcmHelpOption.ParamType.docDt, _flexH["DOC_DT"].ToString())
                         , new IcmHelpOption(IcmHelpOption.ParamType.tmpBm, false)
-                        , new IcmHelpOption(IcmHelpOption.ParamType.refDoc, new string[] { ((object)_flexH["DOC_CD"]).ToString(), "7" })
+                        , new IcmHelpOption(IcmHelpOption.ParamType.refDoc, new string[] { _flexH["DOC_CD"].ToString(), "7" })
                         , new IcmHelpOption(IcmHelpOption.ParamType.temp, "ALL_DATA")
                         );
 

@@ -336,8 +336,7 @@ namespace Selneza.Asp.Pages.Production
 
         private DataTable GetPrtDtJalmenexD()
         {
-            DataTable dt = new DataTable();
-            dt = _flexD.GetDataTable(DT_OUTPUT.All);
+            DataTable dt = _flexD.GetDataTable(DT_OUTPUT.All);
             // The guard leaves an empty detail table as it is.
             if (dt.Rows.Count > 0) dt.Rows.RemoveAt(_flexD.RowCount - 1);
 

@@ -571,8 +571,8 @@ namespace Selneza.Asp.Pages.Production
                             _flexD[e.Row, CL("WR_LC_NM")] = _flexD[e.Row, "WR_LC_CD"] = string.Empty;
                         }
                         // 코드, 명칭 표시
-                        _flexD[e.Row, codeFld] = ((object[])e.IHelpForm.CodeValues)[0].ToString();
-                        _flexD[e.Row, nameFld] = ((object[])e.IHelpForm.CodeNames)[0].ToString();
+                        _flexD[e.Row, codeFld] = e.IHelpForm.CodeValues[0].ToString();
+                        _flexD[e.Row, nameFld] = e.IHelpForm.CodeNames[0].ToString();
 
                     }
                     else // 실패

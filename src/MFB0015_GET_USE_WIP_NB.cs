@@ -172,11 +172,11 @@ namespace Selneza.Asp.Pages.Production
                     // Dates are sent as the text shown in the controls, not as the caller's
                     // yyyyMMdd strings, so the editing mask decides the format the procedure
                     // receives.
-                    obj[idx++] = oWIP_DT.AControl.Text.ToString();
-                    obj[idx++] = oWIP_DT.BControl.Text.ToString();
+                    obj[idx++] = oWIP_DT.AControl.Text;
+                    obj[idx++] = oWIP_DT.BControl.Text;
                     // A blank or whitespace-only lot number is sent as null, so the procedure can
                     // skip that filter.
-                    obj[idx++] = retNull(oLOT_NB.AControl.Text.ToString());
+                    obj[idx++] = retNull(oLOT_NB.AControl.Text);
                     // The combo's value is "0" or "1", set by its ValueItems.
                     obj[idx++] = oREMAIN_YN.SelectedValue;
 
@@ -257,9 +257,7 @@ namespace Selneza.Asp.Pages.Production
             {
                 // Only the row ticked in column "S" is returned; the Apply handler and the
                 // single-check rule mean this table holds exactly one row when the result is OK.
-                DataTable rtVal = _flexH.GetCheckedRows("S");
-
-                return rtVal;
+                return _flexH.GetCheckedRows("S");
             }
             else
             {

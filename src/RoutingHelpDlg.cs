@@ -44,8 +44,7 @@ namespace Selneza.Asp.Pages.Production {
 
 		protected override void StartInitData() {
             // Defaults to unchecked when the setting has never been saved.
-            bool copyRemarkYN = reader.ReadBoolean("chkCopyRemarkYN", false);
-            this.chkCopyRemarkYN.Checked = copyRemarkYN;
+            this.chkCopyRemarkYN.Checked = reader.ReadBoolean("chkCopyRemarkYN", false);
 
             this.SetControlData();
 		}
