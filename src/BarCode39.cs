@@ -19,7 +19,7 @@ namespace Selneza.Asp.Pages.Production
             int dataLenth = (int)mStream.Length;
             pFont = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(dataLenth);
             Byte[] fontData = new Byte[mStream.Length];
-            mStream.Read(fontData, 0, (int)mStream.Length);
+            mStream.Read(fontData, 0, dataLenth);
             System.Runtime.InteropServices.Marshal.Copy(fontData, 0, pFont, dataLenth);
 
             pfc = new PrivateFontCollection();

@@ -243,7 +243,7 @@ namespace Selneza.Asp.Pages.Production
 
 					}
 				}
-				else if (customize != 0 || e.ColumnName != "CUST_NB")
+				else if (customize != eCustomize.Package || e.ColumnName != "CUST_NB")
 				{
 					//창고팝업
 					if (e.Source == FlexGrids.CodeHelpEnum.Enter

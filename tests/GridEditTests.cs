@@ -9,7 +9,7 @@ using Xunit;
 
 namespace MFB0015.Tests
 {
-    /// <summary>Grid code helps and edit computations (jobs.md §1.8), each in a customization that reaches it.</summary>
+    /// <summary>Grid code helps and edit computations, each in a customization that reaches it.</summary>
     public class GridEditTests
     {
         /// <summary>A lookup answer picking the rows whose column holds the codes, in that order; seen keeps the offered codes.</summary>
